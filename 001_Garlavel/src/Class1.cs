@@ -62,6 +62,12 @@ namespace Garlavel
 		public bool Selecionado { get; set; }
 	}
 
+}
+
+// The Excel export kept in GridExportarXls.cs (002) is the one the program uses; this earlier
+// copy stays apart in its own namespace.
+namespace Garlavel.Legado
+{
 	public class GridExportarXls
 	{
 		private System.Windows.Forms.DataGridView fGrid;
