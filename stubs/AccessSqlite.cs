@@ -2,7 +2,7 @@
 // small ADO.NET provider over SQLite (Mono.Data.Sqlite). Commands take Access SQL as the program
 // writes it and are rewritten for SQLite before they run: SELECT TOP n, #date# literals,
 // SELECT @@IDENTITY, COUNTER, MEMO, CURRENCY and YESNO column types. Long integer columns read
-// back as Int32, as they do from Access.
+// back as Int32, as they do from Access. A new database file gets the host's tables from schema.sql.
 using System;
 using System.Collections;
 using System.Data;
@@ -82,7 +82,22 @@ namespace AccessSqlite
         public override ConnectionState State { get { return Inner.State; } }
         public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
         public override void Close() { Inner.Close(); }
-        public override void Open() { Inner.Open(); }
+        /// <summary>
+        /// A database file that is not there yet is made with the host's tables, from the
+        /// schema.sql beside the program, as the host would have made its .mdb.
+        /// </summary>
+        public override void Open()
+        {
+            var cs = new DbConnectionStringBuilder { ConnectionString = ConnectionString };
+            bool novo = cs.ContainsKey("Data Source") && !System.IO.File.Exists(cs["Data Source"].ToString());
+            Inner.Open();
+            string schema = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql");
+            if (!novo || !System.IO.File.Exists(schema))
+                return;
+            foreach (string sql in Regex.Replace(System.IO.File.ReadAllText(schema), @"--[^\n]*", "").Split(';'))
+                if (sql.Trim().Length > 0)
+                    using (DbCommand cmd = CreateCommand()) { cmd.CommandText = sql; cmd.ExecuteNonQuery(); }
+        }
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Inner.BeginTransaction(); }
         protected override DbCommand CreateDbCommand() { return new AccessCommand { Connection = this }; }
         protected override void Dispose(bool disposing) { if (disposing) Inner.Dispose(); base.Dispose(disposing); }

@@ -179,11 +179,11 @@ namespace Garlavel {
     /// <summary>
     /// Ordenações V6
     /// </summary>
-    public int OrdenacoesV6(int codigo, int funcionario, bool escrita = false, int defaultValue = 0) {
+    public int OrdenacoesV6(int codigo, int funcionario, bool gravar = false, int defaultValue = 0) {
       if (fSeguranca == null)
         fSeguranca = new DbSeguranca(Config);
       
-      return fSeguranca.Ordenacao(codigo, funcionario, escrita, defaultValue);
+      return fSeguranca.Ordenacao(codigo, funcionario, gravar, defaultValue);
     }
 
     /// <summary>

@@ -85,6 +85,7 @@ namespace Garlavel
 
                 }
             }
+            DbBarras.Atualizar();
 
 
             

@@ -705,6 +705,10 @@ namespace Garlavel
                     this.fDataInicialFocus = true;
                 }
             }
+            else if (parametros.ToUpper() == STRING_ACTIVATE)
+            {
+                Verificar_Permissoes();
+            }
         }
 
         #endregion
