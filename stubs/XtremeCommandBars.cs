@@ -145,7 +145,8 @@ namespace AxXtremeCommandBars
 
         private void OnHostResize(object sender, EventArgs e)
         {
-            if (ResizeClient == null) return;
+            // Like the ActiveX control, the client area is reported once the bar holds commands.
+            if (ResizeClient == null || fBar.Items.Count == 0) return;
             int left, top, right, bottom;
             GetClientRect(out left, out top, out right, out bottom);
             ResizeClient(this, new _DCommandBarsEvents_ResizeClientEvent(left, top, right, bottom));
