@@ -1,7 +1,7 @@
 // Stand-in for the Microsoft Access database engine (Jet/ACE OLE DB), which is not on Linux: a
 // small ADO.NET provider over SQLite (Mono.Data.Sqlite). Commands take Access SQL as the program
 // writes it and are rewritten for SQLite before they run: SELECT TOP n, #date# literals,
-// SELECT @@IDENTITY, COUNTER, MEMO, CURRENCY and YESNO column types. Long integer columns read
+// ALTER COLUMN, SELECT @@IDENTITY, COUNTER, MEMO, CURRENCY and YESNO column types. Long integer columns read
 // back as Int32, as they do from Access. A new database file gets the host's tables from schema.sql.
 using System;
 using System.Collections;
@@ -66,7 +66,6 @@ namespace AccessSqlite
             trecho = Regex.Replace(trecho, @"\bMEMO\b", "TEXT", RegexOptions.IgnoreCase);
             trecho = Regex.Replace(trecho, @"\bCURRENCY\b", "DECIMAL", RegexOptions.IgnoreCase);
             trecho = Regex.Replace(trecho, @"\bYESNO\b", "BOOLEAN", RegexOptions.IgnoreCase);
-            trecho = Regex.Replace(trecho, @"\bALTER\s+COLUMN\b", "ALTER COLUMN", RegexOptions.IgnoreCase);
             return trecho;
         }
     }
@@ -134,7 +133,38 @@ namespace AccessSqlite
             return fInner;
         }
 
-        public override int ExecuteNonQuery() { return Preparar().ExecuteNonQuery(); }
+        private static readonly Regex AlterColumn = new Regex(@"^\s*ALTER\s+TABLE\s+(\w+)\s+ALTER\s+COLUMN\s+(\w+)\s+(.+?)\s*;?\s*$", RegexOptions.IgnoreCase);
+
+        public override int ExecuteNonQuery()
+        {
+            Match alter = AlterColumn.Match(AccessSql.Traduzir(CommandText));
+            return alter.Success ? AlterarColuna(alter.Groups[1].Value, alter.Groups[2].Value, alter.Groups[3].Value) : Preparar().ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// SQLite has no ALTER COLUMN: the table is made again with the column's new type and its
+        /// rows copied over.
+        /// </summary>
+        private int AlterarColuna(string tabela, string coluna, string tipo)
+        {
+            var con = fConnection.Inner;
+            string sql;
+            using (var cmd = new SqliteCommand("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @t COLLATE NOCASE", con))
+            {
+                cmd.Parameters.AddWithValue("@t", tabela);
+                sql = (string)cmd.ExecuteScalar();
+            }
+            if (sql == null) throw new SqliteException("no such table: " + tabela);
+            sql = Regex.Replace(sql, @"^\s*CREATE\s+TABLE\s+[""\[]?\w+[""\]]?", "CREATE TABLE " + tabela + "_alter", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"([(,]\s*[""\[]?" + coluna + @"[""\]]?\s+)\w+(\s*\(\d+\))?", "${1}" + tipo, RegexOptions.IgnoreCase);
+            using (var tr = con.BeginTransaction())
+            {
+                foreach (string passo in new[] { sql, "INSERT INTO " + tabela + "_alter SELECT * FROM " + tabela, "DROP TABLE " + tabela, "ALTER TABLE " + tabela + "_alter RENAME TO " + tabela })
+                    using (var cmd = new SqliteCommand(passo, con, tr)) cmd.ExecuteNonQuery();
+                tr.Commit();
+            }
+            return 0;
+        }
         public override object ExecuteScalar() { return Preparar().ExecuteScalar(); }
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {

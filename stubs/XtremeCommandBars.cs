@@ -98,6 +98,8 @@ namespace AxXtremeCommandBars
         {
             var control = new CommandBarControl(id, caption);
             fBar.Items.Add(control.Button);
+            // The first command shows the bar, which changes the client area.
+            if (fBar.Items.Count == 1) OnHostResize(this, EventArgs.Empty);
             return control;
         }
 
