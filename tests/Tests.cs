@@ -1,0 +1,173 @@
+// Tests of the add-ons through their own classes, on the SQLite-backed database; a small runner
+// that prints "N passed, N failed". Screens run under Xvfb; message boxes are answered by a timer.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Garlavel;
+
+public class Host : Panel
+{
+    public string Parametros { get; set; }
+    public int IdUsuario { get; set; }
+}
+
+public static class Tests
+{
+    static string Banco { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Garlavel.db"); } }
+    static readonly List<string> Mensagens = new List<string>();
+
+    static object Chamar(object alvo, string metodo, params object[] args)
+    {
+        return alvo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(alvo, args);
+    }
+    static T Campo<T>(object alvo, string nome)
+    {
+        return (T)alvo.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(alvo);
+    }
+    static void Verificar(bool condicao, string texto) { if (!condicao) throw new Exception(texto); }
+
+    /// <summary>Places the screen in a host container and drives it as the host does.</summary>
+    static T Tela<T>(string parametros) where T : Garlavel.Controls.ExCadastro, new()
+    {
+        var host = new Host { Parametros = parametros, IdUsuario = 1 };
+        var tela = new T();
+        host.Controls.Add(tela);
+        tela.SetHost(host);
+        tela.InitInterface();
+        tela.Inicializar();
+        tela.Executar(parametros);
+        return tela;
+    }
+
+    static void Sql(string sql, params object[] valores) { using (var db = new DbSql()) db.ExecuteNonQuery(sql, valores); }
+    static object Escalar(string sql, params object[] valores) { using (var db = new DbSql()) return db.ExecuteScalar(sql, valores); }
+
+    static void ProgramMainGravaOcorrencia()
+    {
+        typeof(DbSql).Assembly.GetType("Garlavel.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(null, null);
+        Verificar(Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Tabela_Ocorrencias WHERE Assunto = ?", "Teste")) == 1, "row not saved");
+    }
+
+    static void CodigoBarrasAdicionaGravaEExclui()
+    {
+        var tela = Tela<ExCodigoBarras>("GRADE:False");
+        tela.Carregar("P1");
+        var texto = Campo<Control>(tela, "TextoCodigodebarras2");
+        texto.Text = "7891234567895";
+        Verificar((bool)Chamar(tela, "podeAdicionarRegistro"), "refused: " + string.Join(";", Mensagens));
+        Chamar(tela, "adicionarRegistro");
+        tela.Gravar("P1");
+        Verificar(Convert.ToString(Escalar("SELECT Codigo FROM Tabela_Codigo WHERE Barras = ?", "7891234567895")) == "P1", "not saved");
+        tela.Carregar("P2");
+        texto.Text = "7891234567895";
+        Verificar(!(bool)Chamar(tela, "podeAdicionarRegistro"), "repeated barcode accepted");
+        Verificar(Mensagens.Count == 1, "no message shown");
+        texto.Text = "";
+        Verificar(!(bool)Chamar(tela, "podeAdicionarRegistro"), "empty barcode accepted");
+        tela.Excluir("P1");
+        Verificar(Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Tabela_Codigo")) == 0, "not deleted");
+    }
+
+    static void DigitoEAN13()
+    {
+        var tela = new ExCodigoBarras();
+        Verificar(tela.CalculaDigitoEAN13("400638133393") == "1", "wrong check digit");
+        Verificar(tela.CalculaDigitoEAN13("123") == "0", "short body not 0");
+    }
+
+    static void OcorrenciasGravaCarregaExclui()
+    {
+        using (var db = new DbSql())
+        {
+            var dbo = new DbOcorrencias(db, "Fornecedor");
+            dbo.Atualizar();
+            var lista = new BindingList<Tabela_Ocorrencias> { new Tabela_Ocorrencias { Codigo_Contador = -1, Assunto = "A", Contato = "C", Dia = DateTime.Today, Ocorrencia = "texto", Funcionario = 1 } };
+            dbo.GravarOcorrencias(lista, new List<Tabela_Ocorrencias>(), 7);
+            List<Tabela_Ocorrencias> lidas = dbo.CarregarOcorrencias(7);
+            Verificar(lidas.Count == 1 && lidas[0].Ocorrencia == "texto", "not loaded");
+            dbo.GravarOcorrencias(new BindingList<Tabela_Ocorrencias>(), lidas, 7);
+            Verificar(dbo.CarregarOcorrencias(7).Count == 0, "not removed");
+            Verificar(Convert.ToInt32(db.ExecuteScalar("SELECT COUNT(*) FROM Tabela_Exclusoes WHERE Tabela = ?", "TABELA_OCORRENCIAS")) == 1, "removal not logged");
+        }
+    }
+
+    static void OcorrenciaSemTextoRecusada()
+    {
+        var tela = Tela<ExOcorrencias>("RELACAO:Fornecedor");
+        Campo<Control>(tela, "textoContato").Text = "C";
+        Campo<Control>(tela, "comboAssunto").Text = "A";
+        Verificar(!(bool)Chamar(tela, "podeAdicionarOcorrencia"), "accepted without text");
+    }
+
+    static void AtualizadorAlargaColuna()
+    {
+        Sql("DROP TABLE Tabela_Codigo");
+        Sql("CREATE TABLE Tabela_Codigo (Barras TEXT(5) PRIMARY KEY, Codigo TEXT(40))");
+        Sql("INSERT INTO Tabela_Codigo (Barras, Codigo) VALUES (?, ?)", "12345", "P1");
+        using (var db = new DbSql()) new DbCodigoBarras(db).Atualizar();
+        using (var db = new DbSql())
+        {
+            var tabela = db.GetSchema("Tabela_Codigo");
+            Verificar(tabela.Columns["Barras"].MaxLength > 5, "not widened");
+            Verificar(tabela.Columns.Contains("Quantidade"), "column not added");
+        }
+        Verificar(Convert.ToString(Escalar("SELECT TOP 1 Codigo FROM Tabela_Codigo")) == "P1", "row lost");
+    }
+
+    static void PermissoesGravaELe()
+    {
+        var seg = new DbSeguranca(new DbConfig(new Host()));
+        Verificar(seg.PermissoesV6(500, 1, false, true), "default not given");
+        seg.PermissoesV6(500, 1, true, false);
+        Verificar(!seg.PermissoesV6(500, 1, false, true), "stored value not read");
+    }
+
+    static void TopLimitaLinhas()
+    {
+        Sql("INSERT INTO Tabela_Cor (Codigo, Nome) VALUES ('01', 'Azul')");
+        Sql("INSERT INTO Tabela_Cor (Codigo, Nome) VALUES ('02', 'Verde')");
+        using (var db = new DbSql())
+            Verificar(db.Fill("SELECT TOP 1 Nome FROM Tabela_Cor ORDER BY Codigo DESC").Rows.Count == 1, "TOP ignored");
+    }
+
+    static void ExportaHtml()
+    {
+        var grid = new DataGridView();
+        grid.Columns.Add("c", "Coluna");
+        grid.Rows.Add("valor-1");
+        string arquivo = Path.Combine(Path.GetTempPath(), "garlavel-teste.html");
+        Verificar(new GridExportarHtml(grid).Exportar("L1", "L2", "L3", arquivo), "export failed");
+        string html = File.ReadAllText(arquivo);
+        Verificar(html.Contains("valor-1") && html.Contains("Coluna") && html.Contains("L1"), "content missing");
+    }
+
+    [STAThread]
+    public static int Main()
+    {
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                if (f.Modal) { Mensagens.Add(TextoDe(f)); f.Close(); }
+        };
+        timer.Start();
+        var testes = new Action[] { ProgramMainGravaOcorrencia, CodigoBarrasAdicionaGravaEExclui, DigitoEAN13, OcorrenciasGravaCarregaExclui,
+            OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml };
+        int ok = 0, falhas = 0;
+        foreach (var teste in testes)
+        {
+            File.Delete(Banco);
+            Mensagens.Clear();
+            try { teste(); ok++; Console.WriteLine("ok   " + teste.Method.Name); }
+            catch (Exception e) { falhas++; Console.WriteLine("FAIL " + teste.Method.Name + ": " + (e.InnerException ?? e).Message); }
+        }
+        Console.WriteLine("{0} passed, {1} failed", ok, falhas);
+        return falhas == 0 ? 0 : 1;
+    }
+
+    static IEnumerable<Form> Cast(this FormCollection forms) { foreach (Form f in forms) yield return f; }
+    static string TextoDe(Control c) { string t = c.Text; foreach (Control filho in c.Controls) t += " " + TextoDe(filho); return t; }
+}
