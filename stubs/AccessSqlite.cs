@@ -211,6 +211,8 @@ namespace AccessSqlite
                 if (Inteiro(i)) row["DataType"] = typeof(int);
                 Match size = Regex.Match(fInner.GetDataTypeName(i) ?? "", @"\((\d+)\)");
                 if (size.Success) row["ColumnSize"] = int.Parse(size.Groups[1].Value);
+                // Like the engine without KeyInfo: outer joins may bring nulls, and no key is reported.
+                row["AllowDBNull"] = true; row["IsKey"] = false; row["IsUnique"] = false;
             }
             return schema;
         }

@@ -144,6 +144,25 @@ public static class Tests
         Verificar(html.Contains("valor-1") && html.Contains("Coluna") && html.Contains("L1"), "content missing");
     }
 
+    static void FilaPrecosAplicaECancela()
+    {
+        Sql("INSERT INTO Tabela_Pro (Codigo, Descricao, Preco_Venda) VALUES ('P1', 'Camisa', 10)");
+        Sql("INSERT INTO Tabela_Pro (Codigo, Descricao, Preco_Venda) VALUES ('P2', 'Calça', 20)");
+        Sql("INSERT INTO Tabela_Fila_Precos (Tipo, Codigo, Preco, Funcionario, Data_Cadastro) VALUES ('1010100', 'P1', 12, 1, ?)", DateTime.Now);
+        var tela = Tela<ExFilaPrecos>("");
+        Chamar(tela, "Consulta");
+        Verificar(Campo<System.Data.DataTable>(tela, "TableConsulta") != null, "no result: " + string.Join(";", Mensagens));
+        Chamar(tela, "aplicarAlteracoes");
+        Verificar(Convert.ToDecimal(Escalar("SELECT Preco_Venda FROM Tabela_Pro WHERE Codigo = 'P1'")) == 12, "price not applied");
+        Verificar(!(Escalar("SELECT Data_Aplicacao FROM Tabela_Fila_Precos") is DBNull), "queue row not stamped");
+        Sql("INSERT INTO Tabela_Fila_Precos (Tipo, Codigo, Preco, Funcionario, Data_Cadastro) VALUES ('1010100', 'P2', 25, 1, ?)", DateTime.Now);
+        Chamar(tela, "Consulta");
+        var linhas = new List<System.Data.DataRow>(Campo<System.Data.DataTable>(tela, "TableConsulta").Select("Codigo = 'P2'"));
+        Chamar(tela, "aplicarCancelamentos", linhas);
+        Verificar(!(Escalar("SELECT Data_Exclusao FROM Tabela_Fila_Precos WHERE Codigo = 'P2'") is DBNull), "not cancelled");
+        Verificar(Convert.ToDecimal(Escalar("SELECT Preco_Venda FROM Tabela_Pro WHERE Codigo = 'P2'")) == 20, "cancelled price applied");
+    }
+
     [STAThread]
     public static int Main()
     {
@@ -155,14 +174,14 @@ public static class Tests
         };
         timer.Start();
         var testes = new Action[] { ProgramMainGravaOcorrencia, CodigoBarrasAdicionaGravaEExclui, DigitoEAN13, OcorrenciasGravaCarregaExclui,
-            OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml };
+            OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, FilaPrecosAplicaECancela };
         int ok = 0, falhas = 0;
         foreach (var teste in testes)
         {
             File.Delete(Banco);
             Mensagens.Clear();
             try { teste(); ok++; Console.WriteLine("ok   " + teste.Method.Name); }
-            catch (Exception e) { falhas++; Console.WriteLine("FAIL " + teste.Method.Name + ": " + (e.InnerException ?? e).Message); }
+            catch (Exception e) { falhas++; Console.WriteLine("FAIL " + teste.Method.Name + ": " + (e.InnerException ?? e)); }
         }
         Console.WriteLine("{0} passed, {1} failed", ok, falhas);
         return falhas == 0 ? 0 : 1;
