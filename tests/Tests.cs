@@ -163,6 +163,21 @@ public static class Tests
         Verificar(Convert.ToDecimal(Escalar("SELECT Preco_Venda FROM Tabela_Pro WHERE Codigo = 'P2'")) == 20, "cancelled price applied");
     }
 
+    static void ConsultaTarefasFiltraPeriodoENomeia()
+    {
+        Sql("INSERT INTO tabela_config (Unidade) VALUES (1)");
+        Sql("INSERT INTO Tabela_Fun (Codigo, Nome) VALUES (1, 'Ana')");
+        Sql("INSERT INTO Tabela_Tarefas (Dia_lancamento, Quem_Criou, Quem_Executa, Assunto, Status, Prioridade) VALUES (?, 1, 1, 'Pagar', 2, 4)", DateTime.Now);
+        Sql("INSERT INTO Tabela_Tarefas (Dia_lancamento, Quem_Criou, Quem_Executa, Assunto, Status, Prioridade) VALUES (?, 1, 1, 'Antiga', 2, 4)", DateTime.Now.AddYears(-1));
+        var tela = Tela<ExConsultaTarefas>("");
+        Chamar(tela, "Consulta");
+        var tabela = Campo<System.Data.DataTable>(tela, "TableConsulta");
+        Verificar(tabela != null && tabela.Rows.Count == 1, "period not applied: " + string.Join(";", Mensagens));
+        var linha = tabela.Rows[0];
+        Verificar((string)linha["Assunto"] == "Pagar" && (string)linha["Quem_Executa_Nome"] == "Ana", "wrong row");
+        Verificar((string)linha["Status"] == "Em andamento" && (string)linha["Prioridade"] == "Alta", "lookup names wrong");
+    }
+
     [STAThread]
     public static int Main()
     {
@@ -174,7 +189,8 @@ public static class Tests
         };
         timer.Start();
         var testes = new Action[] { ProgramMainGravaOcorrencia, CodigoBarrasAdicionaGravaEExclui, DigitoEAN13, OcorrenciasGravaCarregaExclui,
-            OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, FilaPrecosAplicaECancela };
+            OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, FilaPrecosAplicaECancela,
+            ConsultaTarefasFiltraPeriodoENomeia };
         int ok = 0, falhas = 0;
         foreach (var teste in testes)
         {
