@@ -163,10 +163,10 @@ public static class Tests
         Verificar(Convert.ToDecimal(Escalar("SELECT Preco_Venda FROM Tabela_Pro WHERE Codigo = 'P2'")) == 20, "cancelled price applied");
     }
 
-    static void ConsultaTarefasFiltraPeriodoENomeia()
+    static void ConsultaTarefasFiltraEAbre()
     {
         Sql("INSERT INTO tabela_config (Unidade) VALUES (1)");
-        Sql("INSERT INTO Tabela_Fun (Codigo, Nome) VALUES (1, 'Ana')");
+        Sql("INSERT INTO Tabela_Fun (Codigo, Nome, Mestre) VALUES (1, 'Ana', True)");
         Sql("INSERT INTO Tabela_Tarefas (Dia_lancamento, Quem_Criou, Quem_Executa, Assunto, Status, Prioridade) VALUES (?, 1, 1, 'Pagar', 2, 4)", DateTime.Now);
         Sql("INSERT INTO Tabela_Tarefas (Dia_lancamento, Quem_Criou, Quem_Executa, Assunto, Status, Prioridade) VALUES (?, 1, 1, 'Antiga', 2, 4)", DateTime.Now.AddYears(-1));
         var tela = Tela<ExConsultaTarefas>("");
@@ -176,6 +176,10 @@ public static class Tests
         var linha = tabela.Rows[0];
         Verificar((string)linha["Assunto"] == "Pagar" && (string)linha["Quem_Executa_Nome"] == "Ana", "wrong row");
         Verificar((string)linha["Status"] == "Em andamento" && (string)linha["Prioridade"] == "Alta", "lookup names wrong");
+        var grade = Campo<DataGridView>(tela, "gridResultado");
+        grade.CurrentCell = grade.Rows[0].Cells[1];
+        Chamar(tela, "gridResultado_CellDoubleClick", grade, new DataGridViewCellEventArgs(1, 0));
+        Verificar(Mensagens.Count == 1 && Mensagens[0].Contains("Pagar"), "task not opened: " + string.Join(";", Mensagens));
     }
 
     [STAThread]
@@ -190,7 +194,7 @@ public static class Tests
         timer.Start();
         var testes = new Action[] { ProgramMainGravaOcorrencia, CodigoBarrasAdicionaGravaEExclui, DigitoEAN13, OcorrenciasGravaCarregaExclui,
             OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, FilaPrecosAplicaECancela,
-            ConsultaTarefasFiltraPeriodoENomeia };
+            ConsultaTarefasFiltraEAbre };
         int ok = 0, falhas = 0;
         foreach (var teste in testes)
         {
