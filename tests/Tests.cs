@@ -182,6 +182,19 @@ public static class Tests
         Verificar(Mensagens.Count == 1 && Mensagens[0].Contains("Pagar"), "task not opened: " + string.Join(";", Mensagens));
     }
 
+    static void ConsultaTarefasRecusaDatas()
+    {
+        var tela = Tela<ExConsultaTarefas>("");
+        var inicial = Campo<Garlavel.Controls.DataEdit>(tela, "dataInicial");
+        var final = Campo<Garlavel.Controls.DataEdit>(tela, "DataFinal");
+        inicial.Value = DateTime.Today.AddDays(1);
+        final.Value = DateTime.Today;
+        Chamar(tela, "botaoOk_ClickEvent", null, EventArgs.Empty);
+        inicial.Text = "";
+        Chamar(tela, "botaoOk_ClickEvent", null, EventArgs.Empty);
+        Verificar(Mensagens.Count == 2 && Campo<System.Data.DataTable>(tela, "TableConsulta") == null, "bad period queried");
+    }
+
     [STAThread]
     public static int Main()
     {
@@ -194,7 +207,7 @@ public static class Tests
         timer.Start();
         var testes = new Action[] { ProgramMainGravaOcorrencia, CodigoBarrasAdicionaGravaEExclui, DigitoEAN13, OcorrenciasGravaCarregaExclui,
             OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, FilaPrecosAplicaECancela,
-            ConsultaTarefasFiltraEAbre };
+            ConsultaTarefasFiltraEAbre, ConsultaTarefasRecusaDatas };
         int ok = 0, falhas = 0;
         foreach (var teste in testes)
         {
