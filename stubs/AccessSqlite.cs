@@ -137,8 +137,8 @@ namespace AccessSqlite
 
         public override int ExecuteNonQuery()
         {
-            Match alter = AlterColumn.Match(AccessSql.Traduzir(CommandText));
-            return alter.Success ? AlterarColuna(alter.Groups[1].Value, alter.Groups[2].Value, alter.Groups[3].Value) : Preparar().ExecuteNonQuery();
+            Match alter = AlterColumn.Match(CommandText);
+            return alter.Success ? AlterarColuna(alter.Groups[1].Value, alter.Groups[2].Value, AccessSql.Traduzir(alter.Groups[3].Value)) : Preparar().ExecuteNonQuery();
         }
 
         /// <summary>
