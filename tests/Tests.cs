@@ -47,7 +47,11 @@ public static class Tests
 
     static void ProgramMainGravaOcorrencia()
     {
-        typeof(DbSql).Assembly.GetType("Garlavel.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(null, null);
+        // Started as the README says: the program's own build, with its own Garlavel.exe.config.
+        var programa = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "Garlavel.exe")
+            { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false });
+        programa.WaitForExit();
+        Verificar(programa.ExitCode == 0, "program failed");
         Verificar(Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Tabela_Ocorrencias WHERE Assunto = ?", "Teste")) == 1, "row not saved");
     }
 
