@@ -40,7 +40,13 @@ namespace XtremeCommandBars
         public bool Visible
         {
             get { return Button.Available; }
-            set { Button.Available = value; if (Separator != null) Separator.Available = value; }
+            set
+            {
+                Button.Available = value;
+                if (Separator != null) Separator.Available = value;
+                // Mono lays the bar out again only for items it already shows: the bar does it here.
+                if (Button.Owner != null) Button.Owner.PerformLayout();
+            }
         }
         public bool Enabled { get { return Button.Enabled; } set { Button.Enabled = value; } }
         public bool Checked { get { return Button.Checked; } set { Button.Checked = value; } }

@@ -1,6 +1,6 @@
 // Stand-in for the host program that loads the add-on screens; it is not rebuilt here. It opens a
 // window, creates the screen named on the command line and drives it as the host does:
-//   mono Host.exe <Screen> [parameters] [permission id | code]
+//   mono Host.exe <Screen> [parameter ...] [permission id | code]
 // A code is loaded with the screen's Carregar; the window's Gravar button saves it with Gravar.
 using System;
 using System.Windows.Forms;
@@ -33,7 +33,7 @@ namespace Host
         {
             if (args.Length == 0)
             {
-                Console.WriteLine("usage: Host.exe ExCodigoBarras|ExOcorrencias|ExConsultaTarefas|ExFilaPrecos [parameters] [permission id | code]");
+                Console.WriteLine("usage: Host.exe ExCodigoBarras|ExOcorrencias|ExConsultaTarefas|ExFilaPrecos [parameter ...] [permission id | code]");
                 return;
             }
             var host = new HostContainer { Dock = DockStyle.Fill, ObjectClassEvent = new ClassEvent(), IdUsuario = 1,
@@ -43,19 +43,24 @@ namespace Host
 
             var screen = (Garlavel.ExBase)Activator.CreateInstance(typeof(Garlavel.ExBase).Assembly.GetType("Garlavel." + args[0], true));
             var consulta = screen as Garlavel.ExConsulta;
-            if (consulta != null && args.Length > 2) consulta.ID = int.Parse(args[2]);
+            string codigo = args.Length > 2 ? args[args.Length - 1] : null;
+            if (consulta != null && codigo != null) consulta.ID = int.Parse(codigo);
             screen.Dock = DockStyle.Fill;
             host.Controls.Add(screen);
             screen.SetHost(host);
             screen.InitInterface();
             screen.Inicializar();
             var cadastro = screen as Garlavel.Controls.ExCadastro;
-            if (cadastro != null) cadastro.Executar(args.Length > 1 ? args[1] : "");
             var carregar = screen.GetType().GetMethod("Carregar", new[] { typeof(string) });
-            if (consulta == null && carregar != null && args.Length > 2)
+            bool carrega = consulta == null && carregar != null && codigo != null;
+            // Once the window is shown, as with the host's open screen, each parameter reaches Executar.
+            form.Shown += (s, e) =>
             {
-                string codigo = args[2];
-                carregar.Invoke(screen, new object[] { codigo });
+                for (int i = 1; cadastro != null && i < Math.Max(2, args.Length - 1); i++) cadastro.Executar(i < args.Length ? args[i] : "");
+                if (carrega) carregar.Invoke(screen, new object[] { codigo });
+            };
+            if (carrega)
+            {
                 var gravar = new Button { Text = "Gravar", Dock = DockStyle.Bottom };
                 gravar.Click += (s, e) => screen.GetType().GetMethod("Gravar", new[] { typeof(string) }).Invoke(screen, new object[] { codigo });
                 form.Controls.Add(gravar);
