@@ -75,6 +75,17 @@ public static class Tests
         Verificar(Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Tabela_Codigo")) == 0, "not deleted");
     }
 
+    static void CodigoBarrasListaAbreDialogo()
+    {
+        Sql("INSERT INTO Tabela_Codigo (Barras, Codigo) VALUES ('7891234567895', 'P1')");
+        var tela = Tela<ExCodigoBarras>("GRADE:False");
+        tela.Carregar("P1");
+        var grade = Campo<DataGridView>(tela, "gridCodigos");
+        Verificar(grade.Rows.Count == 1 && !grade.Columns.Contains("Data_Atualizado"), "generated columns shown");
+        Chamar(tela, "gridCodigos_DoubleClick", grade, EventArgs.Empty);
+        Verificar(Mensagens.Count == 1 && Mensagens[0].StartsWith("Códigos de Barras"), "list dialog not opened");
+    }
+
     static void DigitoEAN13()
     {
         var tela = new ExCodigoBarras();
@@ -209,7 +220,7 @@ public static class Tests
                 if (f.Modal) { Mensagens.Add(TextoDe(f)); f.Close(); }
         };
         timer.Start();
-        var testes = new Action[] { ProgramMainGravaOcorrencia, CodigoBarrasAdicionaGravaEExclui, DigitoEAN13, OcorrenciasGravaCarregaExclui,
+        var testes = new Action[] { ProgramMainGravaOcorrencia, CodigoBarrasAdicionaGravaEExclui, CodigoBarrasListaAbreDialogo, DigitoEAN13, OcorrenciasGravaCarregaExclui,
             OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, FilaPrecosAplicaECancela,
             ConsultaTarefasFiltraEAbre, ConsultaTarefasRecusaDatas };
         int ok = 0, falhas = 0;

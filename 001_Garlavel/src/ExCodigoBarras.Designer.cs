@@ -105,6 +105,7 @@ namespace Garlavel
             this.gridCodigos.StandardTab = true;
             this.gridCodigos.TabIndex = 3;
             this.gridCodigos.Text = "Códigos de Barras";
+            this.gridCodigos.DoubleClick += new System.EventHandler(this.gridCodigos_DoubleClick);
             // 
             // colCodigo
             // 

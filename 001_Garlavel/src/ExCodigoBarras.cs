@@ -549,6 +549,18 @@ namespace Garlavel
             }
         }
 
+        private void gridCodigos_DoubleClick(object sender, EventArgs e)
+        {
+            // The list dialog opens only when there is at least one row.
+            if (fListaRegistros.Count > 0)
+            {
+                using (FormCodigoBarras form = new FormCodigoBarras(Config, this.HostInfo, fListaRegistros))
+                {
+                    form.ShowDialog();
+                }
+            }
+        }
+
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);

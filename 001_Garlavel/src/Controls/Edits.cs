@@ -42,8 +42,15 @@ namespace Garlavel.Controls {
     }
   }
 
-  /// <summary>A grid with a border colour; with UseSortColorRed the sorted column's header is red.</summary>
+  /// <summary>
+  /// A grid with a border colour; with UseSortColorRed the sorted column's header is red. It shows
+  /// only the columns its designer declares.
+  /// </summary>
   public class DataGridViewEdit : DataGridView {
+    public DataGridViewEdit() {
+      AutoGenerateColumns = false;
+    }
+
     public Color BorderColor { get; set; }
     public bool UseSortColorRed { get; set; }
 
