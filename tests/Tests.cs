@@ -178,6 +178,27 @@ public static class Tests
         Verificar(Convert.ToDecimal(Escalar("SELECT Preco_Venda FROM Tabela_Pro WHERE Codigo = 'P2'")) == 20, "cancelled price applied");
     }
 
+    static void FilaPrecosFiltraSelecaoEAplica()
+    {
+        foreach (var codigo in new[] { "P1", "P2", "P3" })
+        {
+            Sql("INSERT INTO Tabela_Pro (Codigo, Descricao, Preco_Venda) VALUES (?, 'Camisa', 10)", codigo);
+            Sql("INSERT INTO Tabela_Fila_Precos (Tipo, Codigo, Preco, Funcionario, Data_Cadastro) VALUES ('1010100', ?, 12, 1, ?)", codigo, DateTime.Now);
+        }
+        var tela = Tela<ExFilaPrecos>("");
+        var janela = new Form(); // shown, so the grid moves its current cell as the applied rows leave it
+        janela.Controls.Add(tela.HostContainer);
+        janela.Show();
+        Chamar(tela, "Consulta");
+        var grade = Campo<DataGridView>(tela, "gridResultado");
+        grade.CurrentCell = grade.Rows[2].Cells[2];
+        grade.Rows[1].Selected = true;
+        Chamar(tela, "filtrarSelecao");
+        Verificar(grade.Rows.Count == 2, "selection not filtered");
+        Chamar(tela, "aplicarAlteracoes");
+        Verificar(Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Tabela_Pro WHERE Preco_Venda = 12")) == 2, "filtered rows not applied");
+    }
+
     static void ConsultaTarefasFiltraEAbre()
     {
         Sql("INSERT INTO tabela_config (Unidade) VALUES (1)");
@@ -221,7 +242,7 @@ public static class Tests
         };
         timer.Start();
         var testes = new Action[] { ProgramMainGravaOcorrencia, CodigoBarrasAdicionaGravaEExclui, CodigoBarrasListaAbreDialogo, DigitoEAN13, OcorrenciasGravaCarregaExclui,
-            OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, FilaPrecosAplicaECancela,
+            OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, FilaPrecosAplicaECancela, FilaPrecosFiltraSelecaoEAplica,
             ConsultaTarefasFiltraEAbre, ConsultaTarefasRecusaDatas };
         int ok = 0, falhas = 0;
         foreach (var teste in testes)

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Garlavel.Controls {
@@ -53,6 +54,25 @@ namespace Garlavel.Controls {
 
     public Color BorderColor { get; set; }
     public bool UseSortColorRed { get; set; }
+
+    private bool fSelecaoAdiada;
+
+    /// <summary>
+    /// Mono raises SelectionChanged while it removes a bound row, when the row has left the list but
+    /// not yet the grid, so a row of the grid has no DataBoundItem; the event then waits until the
+    /// row is removed.
+    /// </summary>
+    protected override void OnSelectionChanged(EventArgs e) {
+      fSelecaoAdiada = DataSource != null && Rows.Cast<DataGridViewRow>().Any(linha => !linha.IsNewRow && linha.DataBoundItem == null);
+      if (!fSelecaoAdiada)
+        base.OnSelectionChanged(e);
+    }
+
+    protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e) {
+      base.OnRowsRemoved(e);
+      if (fSelecaoAdiada)
+        OnSelectionChanged(EventArgs.Empty);
+    }
 
     protected override void OnSorted(EventArgs e) {
       base.OnSorted(e);
