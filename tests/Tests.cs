@@ -161,6 +161,7 @@ public static class Tests
 
     static void FilaPrecosAplicaECancela()
     {
+        Sql("INSERT INTO Tabela_Fun (Codigo, Nome) VALUES (1, 'Ana')");
         Sql("INSERT INTO Tabela_Pro (Codigo, Descricao, Preco_Venda) VALUES ('P1', 'Camisa', 10)");
         Sql("INSERT INTO Tabela_Pro (Codigo, Descricao, Preco_Venda) VALUES ('P2', 'Calça', 20)");
         Sql("INSERT INTO Tabela_Fila_Precos (Tipo, Codigo, Preco, Funcionario, Data_Cadastro) VALUES ('1010100', 'P1', 12, 1, ?)", DateTime.Now);
@@ -175,6 +176,10 @@ public static class Tests
         var linhas = new List<System.Data.DataRow>(Campo<System.Data.DataTable>(tela, "TableConsulta").Select("Codigo = 'P2'"));
         Chamar(tela, "aplicarCancelamentos", linhas);
         Verificar(!(Escalar("SELECT Data_Exclusao FROM Tabela_Fila_Precos WHERE Codigo = 'P2'") is DBNull), "not cancelled");
+        Campo<ComboBox>(tela, "comboProdutos").SelectedIndex = 3; // (Todos): the cancelled row is listed again
+        Chamar(tela, "Consulta");
+        Verificar(tela.Menu.GetVisible(74) && tela.Menu.GetVisible(77), "print and export not on the bar");
+        Chamar(tela, "aplicarAlteracoes");
         Verificar(Convert.ToDecimal(Escalar("SELECT Preco_Venda FROM Tabela_Pro WHERE Codigo = 'P2'")) == 20, "cancelled price applied");
     }
 

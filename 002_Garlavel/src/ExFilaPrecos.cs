@@ -166,6 +166,8 @@ namespace Garlavel
 			Menu.AdicionarControle(71, "&Lista", "Resultado da Consulta", false, true);
 			Menu.AdicionarControle(145, "&Aplicar", "Aplica as alterações selecionadas", false, true);
 			Menu.AdicionarControle(4, "&Cancelar", "Cancelar as alterações de preço", false, true);
+			Menu.AdicionarControle(74, "&Imprimir", "Imprimir Consulta");
+			Menu.AdicionarControle(77, "E&xportar", "Exportar Dados da Consulta");
 			Menu.AdicionarControle(78, "Fil&trar Seleção", "Filtrar Consulta");
 			// Origin codes match Tabela_Fila_Precos.Tipo, and the first row's empty code means
 			// every origin. One table feeds both the filter combo and the grid column.
@@ -555,8 +557,9 @@ namespace Garlavel
 		}
 
 		/// <summary>
-		/// Applies every row of TableConsulta with no Data_Aplicacao, not only the selected grid
-		/// rows. All rows of one run share the same timestamp.
+		/// Applies every pending row of TableConsulta (Codigo_Aplicou empty, the rows the
+		/// confirmation counts), not only the selected grid rows. All rows of one run share the
+		/// same timestamp.
 		/// </summary>
 		private void aplicarAlteracoes()
 		{
@@ -565,7 +568,7 @@ namespace Garlavel
 			funcionarioNome(Config.IdUsuario);
 			// Ordering by Codigo, then Data_Cadastro ascending, applies a product's older changes
 			// first. Its most recent queued price is the one left in place.
-			DataRow[] array = TableConsulta.Select("Data_Aplicacao IS NULL", "Codigo, Data_Cadastro ASC");
+			DataRow[] array = TableConsulta.Select("Codigo_Aplicou IS NULL", "Codigo, Data_Cadastro ASC");
 			progressBar.Value = 0;
 			progressBar.Minimum = 0;
 			progressBar.Maximum = array.Length;
