@@ -14,6 +14,14 @@ public class Host : Panel
     public int IdUsuario { get; set; }
 }
 
+/// <summary>A record whose table name differs from its class name.</summary>
+public class OcorrenciaLida : DbTabelaDef
+{
+    public int Codigo { get; set; }
+    public string Assunto { get; set; }
+    public override string GetNome() { return "Tabela_Ocorrencias"; }
+}
+
 public static class Tests
 {
     static string Banco { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Garlavel.db"); } }
@@ -106,6 +114,11 @@ public static class Tests
             dbo.GravarOcorrencias(new BindingList<Tabela_Ocorrencias>(), lidas, 7);
             Verificar(dbo.CarregarOcorrencias(7).Count == 0, "not removed");
             Verificar(Convert.ToInt32(db.ExecuteScalar("SELECT COUNT(*) FROM Tabela_Exclusoes WHERE Tabela = ?", "TABELA_OCORRENCIAS")) == 1, "removal not logged");
+            Verificar(new Tabela_Ocorrencias()["Assunto"] != null, "field not found before the fields were read");
+            lista = new BindingList<Tabela_Ocorrencias> { new Tabela_Ocorrencias { Codigo_Contador = -1, Assunto = "B", Dia = DateTime.Today, Ocorrencia = "outro", Funcionario = 1 } };
+            dbo.GravarOcorrencias(lista, new List<Tabela_Ocorrencias>(), 7);
+            Verificar(DbTabelaDef.CarregarTodos<OcorrenciaLida>(db).Count == 1, "loaded from the class name, not the table name");
+            Verificar(DbTabelaDef.Excluir(db, new Tabela_Ocorrencias { Codigo = lista[0].Codigo }) == null && dbo.CarregarOcorrencias(7).Count == 0, "record built in code not deleted");
         }
     }
 
@@ -138,6 +151,10 @@ public static class Tests
         Verificar(seg.PermissoesV6(500, 1, false, true), "default not given");
         seg.PermissoesV6(500, 1, true, false);
         Verificar(!seg.PermissoesV6(500, 1, false, true), "stored value not read");
+        Sql("INSERT INTO Tabela_Fun (Codigo, Nome, Mestre) VALUES (1, 'Ana', True)");
+        var tela = new ExBase();
+        tela.SetHost(new Host { IdUsuario = 1 });
+        Verificar(!tela.PermissoesV6(500, 2), "a master's first read skipped the employee and code checks");
     }
 
     static void TopLimitaLinhas()
@@ -157,6 +174,49 @@ public static class Tests
         Verificar(new GridExportarHtml(grid).Exportar("L1", "L2", "L3", arquivo), "export failed");
         string html = File.ReadAllText(arquivo);
         Verificar(html.Contains("valor-1") && html.Contains("Coluna") && html.Contains("L1"), "content missing");
+        var tabela = new System.Data.DataTable();
+        tabela.Columns.Add("c");
+        tabela.Rows.Add("valor-2");
+        new Form().Controls.Add(grid);
+        grid.Columns.Clear();
+        grid.DataSource = tabela;
+        grid.Columns.Add(new DataGridViewButtonColumn { Name = "b", HeaderText = "Botão" });
+        Verificar(new GridExportarHtml(grid).Exportar("L1", "L2", "L3", arquivo) && File.ReadAllText(arquivo).Contains("valor-2"), "grid with an unbound column not exported");
+    }
+
+    /// <summary>The list dialogs: stepping through a search, then a search with no match; the selection filter over a filter.</summary>
+    static void PesquisaEFiltraSelecao(Form lista, string grade, string encontra, string filtra)
+    {
+        lista.Show();
+        var texto = Campo<Control>(lista, "textoPesquisa");
+        texto.Text = encontra;
+        Chamar(lista, "botaoPesquisar_ClickEvent", null, EventArgs.Empty);
+        Chamar(lista, "botaoProximo_ClickEvent", null, EventArgs.Empty);
+        Chamar(lista, "botaoProximo_ClickEvent", null, EventArgs.Empty);
+        texto.Text = "nada assim";
+        Chamar(lista, "botaoPesquisar_ClickEvent", null, EventArgs.Empty);
+        Chamar(lista, "botaoAnterior_ClickEvent", null, EventArgs.Empty);
+        texto.Text = filtra;
+        Chamar(lista, "botaoFiltrar_ClickEvent", null, EventArgs.Empty);
+        var grid = Campo<DataGridView>(lista, grade);
+        Verificar(grid.Rows.Count == 2, "filter not applied");
+        grid.CurrentCell = grid.Rows[1].Cells[0];
+        Chamar(lista, "menuInfo_Execute", null, new MenuInfoEventArgs((int)MenuIcons.SearchClear));
+        Verificar(grid.Rows.Count == 1, "selected rows of the filter lost");
+        lista.Close();
+    }
+
+    static void ListasPesquisamEFiltram()
+    {
+        var config = new DbConfig(new Host());
+        var codigos = new BindingList<Tabela_Codigo>();
+        foreach (var barras in new[] { "7891234567895", "7891234567802", "7891234567819" })
+            codigos.Add(new Tabela_Codigo { Barras = barras, Codigo = "P1", Cor = barras.EndsWith("5") ? "01" : "02" });
+        PesquisaEFiltraSelecao(new FormCodigoBarras(config, null, codigos), "gridCodigos", "789", "02");
+        var ocorrencias = new BindingList<Tabela_Ocorrencias>();
+        foreach (var assunto in new[] { "Entrega", "Preço", "Entrega" })
+            ocorrencias.Add(new Tabela_Ocorrencias { Assunto = assunto, Ocorrencia = "texto", Dia = DateTime.Today });
+        PesquisaEFiltraSelecao(new FormOcorrencias(config, null, ocorrencias, "Fornecedor"), "gridOcorrencias", "texto", "Entrega");
     }
 
     static void FilaPrecosAplicaECancela()
@@ -165,12 +225,13 @@ public static class Tests
         Sql("INSERT INTO Tabela_Pro (Codigo, Descricao, Preco_Venda) VALUES ('P1', 'Camisa', 10)");
         Sql("INSERT INTO Tabela_Pro (Codigo, Descricao, Preco_Venda) VALUES ('P2', 'Calça', 20)");
         Sql("INSERT INTO Tabela_Fila_Precos (Tipo, Codigo, Preco, Funcionario, Data_Cadastro) VALUES ('1010100', 'P1', 12, 1, ?)", DateTime.Now);
+        Sql("INSERT INTO Tabela_Fila_Precos (Tipo, Codigo, Preco, Funcionario, Data_Cadastro) VALUES ('1010100', 'P9', 30, 1, ?)", DateTime.Now); // product removed
         var tela = Tela<ExFilaPrecos>("");
         Chamar(tela, "Consulta");
         Verificar(Campo<System.Data.DataTable>(tela, "TableConsulta") != null, "no result: " + string.Join(";", Mensagens));
         Chamar(tela, "aplicarAlteracoes");
         Verificar(Convert.ToDecimal(Escalar("SELECT Preco_Venda FROM Tabela_Pro WHERE Codigo = 'P1'")) == 12, "price not applied");
-        Verificar(!(Escalar("SELECT Data_Aplicacao FROM Tabela_Fila_Precos") is DBNull), "queue row not stamped");
+        Verificar(Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Tabela_Fila_Precos WHERE Data_Aplicacao IS NULL")) == 0, "queue rows not stamped");
         Sql("INSERT INTO Tabela_Fila_Precos (Tipo, Codigo, Preco, Funcionario, Data_Cadastro) VALUES ('1010100', 'P2', 25, 1, ?)", DateTime.Now);
         Chamar(tela, "Consulta");
         var linhas = new List<System.Data.DataRow>(Campo<System.Data.DataTable>(tela, "TableConsulta").Select("Codigo = 'P2'"));
@@ -221,6 +282,11 @@ public static class Tests
         grade.CurrentCell = grade.Rows[0].Cells[1];
         Chamar(tela, "gridResultado_CellDoubleClick", grade, new DataGridViewCellEventArgs(1, 0));
         Verificar(Mensagens.Count == 1 && Mensagens[0].Contains("Pagar"), "task not opened: " + string.Join(";", Mensagens));
+        Sql("INSERT INTO Tabela_Tarefas (Dia_lancamento, Quem_Criou, Assunto, Status, Prioridade) VALUES (?, 1, 'Sem executor', 2, 4)", DateTime.Now.AddMinutes(1));
+        Chamar(tela, "Consulta");
+        grade.CurrentCell = grade.Rows[0].Cells[1];
+        Chamar(tela, "gridResultado_CellDoubleClick", grade, new DataGridViewCellEventArgs(1, 0));
+        Verificar(Mensagens.Count == 2 && Mensagens[1].Contains("Sem executor"), "task without executor not opened");
     }
 
     static void ConsultaTarefasRecusaDatas()
@@ -247,7 +313,7 @@ public static class Tests
         };
         timer.Start();
         var testes = new Action[] { ProgramMainGravaOcorrencia, CodigoBarrasAdicionaGravaEExclui, CodigoBarrasListaAbreDialogo, DigitoEAN13, OcorrenciasGravaCarregaExclui,
-            OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, FilaPrecosAplicaECancela, FilaPrecosFiltraSelecaoEAplica,
+            OcorrenciaSemTextoRecusada, AtualizadorAlargaColuna, PermissoesGravaELe, TopLimitaLinhas, ExportaHtml, ListasPesquisamEFiltram, FilaPrecosAplicaECancela, FilaPrecosFiltraSelecaoEAplica,
             ConsultaTarefasFiltraEAbre, ConsultaTarefasRecusaDatas };
         int ok = 0, falhas = 0;
         foreach (var teste in testes)

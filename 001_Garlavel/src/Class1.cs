@@ -81,8 +81,8 @@ namespace Garlavel.Legado
 		{
 			bool val = false;
 			// The grid is first written as HTML to a temporary file. Excel then opens that file
-			// and reformats it.
-			var arqTemp = System.IO.Path.GetTempFileName() + ".html";
+			// and reformats it; the file is deleted at the end.
+			var arqTemp = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".html");
 			new GridExportarHtml(this.fGrid).Exportar(linha1, linha2, linha3, arqTemp);
 			object excelApp = null;
 			object oWorkBooks = null;
@@ -126,7 +126,7 @@ namespace Garlavel.Legado
 						// Every other qualifying column is forced to text ("@"), so values are not
 						// reinterpreted.
 						if ((!(dCol.DefaultCellStyle.Format.Contains("#0.").Equals(false)))) {
-							string formato = "#.##0,00_);(#.##0,00)";
+							string formato = "#,##0.00_);(#,##0.00)";
 							oRange.GetType().InvokeMember("NumberFormat", System.Reflection.BindingFlags.SetProperty, null, oRange, new object[] {
 								formato
 							});
@@ -180,9 +180,20 @@ namespace Garlavel.Legado
 				excelApp = null;
 				val = true;
 			} catch (System.Exception) {
+				// The workbook is closed unsaved and Excel quit, so no hidden Excel stays running.
+				try {
+					if (oWorkbook != null)
+						oWorkbook.GetType().InvokeMember("Close", System.Reflection.BindingFlags.InvokeMethod, null, oWorkbook, new object[] {
+							false
+						});
+					if (excelApp != null)
+						excelApp.GetType().InvokeMember("Quit", System.Reflection.BindingFlags.InvokeMethod, null, excelApp, null);
+				} catch (System.Exception) {
+				}
 				excelApp = null;
 				val = false;
 			}
+			ArquivoUtil.Deletar(arqTemp);
 
 			return val;
 		}

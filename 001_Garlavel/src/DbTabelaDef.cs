@@ -44,7 +44,7 @@ namespace Garlavel {
     
     public DbCampo this[string name] {
       get {
-        return fCampos.FirstOrDefault(f => f.Nome == name);
+        return Campos.FirstOrDefault(f => f.Nome == name);
       }
     }
     
@@ -120,7 +120,7 @@ namespace Garlavel {
     public static List<T> CarregarTodos<T>(DbSql dbSql, string sort = "") where T : DbTabelaDef {
       List<T> result = new List<T>();
       if (!string.IsNullOrEmpty(sort)) sort = " ORDER BY " + sort;
-      string sql = String.Format("SELECT * FROM {0}{1}", typeof(T).Name, sort);
+      string sql = String.Format("SELECT * FROM {0}{1}", Activator.CreateInstance<T>().GetNome(), sort);
       using (DataTable table = dbSql.Fill(sql)) {
         if (table != null && table.Rows.Count > 0) {
           T initem;
@@ -150,7 +150,7 @@ namespace Garlavel {
       List<T> result = new List<T>();
       if (String.IsNullOrEmpty(where))
         where = "1 = 0";
-      string sql = String.Format("SELECT * FROM {0} WHERE {1}", typeof(T).Name, where);
+      string sql = String.Format("SELECT * FROM {0} WHERE {1}", Activator.CreateInstance<T>().GetNome(), where);
       using (DataTable table = dbSql.Fill(sql)) {
         if (table != null && table.Rows.Count > 0) {
           T initem;
@@ -217,6 +217,7 @@ namespace Garlavel {
     /// </summary>
     public static Exception Excluir<T>(DbSql dbSql, T registro) where T : DbTabelaDef {
       Exception result = null;
+      registro.atualizaCampos();
       string sql = String.Format("DELETE FROM {0} WHERE {1} = {2}", registro.GetNome(),
                                  registro.fKeyInfo.Name,
                                  registro.fKeyInfo.GetValue(registro, null));

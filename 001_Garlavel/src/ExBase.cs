@@ -148,9 +148,9 @@ namespace Garlavel {
                 object res = dbSql.ExecuteScalar("SELECT Mestre FROM Tabela_Fun WHERE Codigo = " + Config.IdUsuario);
                 if (res != null && res != DBNull.Value)
                   fMestre = Convert.ToBoolean(res);
-                // On the first lookup a master is allowed any read, before the employee and code
-                // range checks below.
-                if (fMestre == true) {
+                // On the first lookup a master gets the same checks as on later calls: their own
+                // user and codes 1010000 to 9030500.
+                if (fMestre == true && funcionario == Config.IdUsuario && codigo >= 1010000 && codigo <= 9030500) {
                   return true;
                 }
               } else {

@@ -458,7 +458,7 @@ namespace Garlavel
             // or answered No, and the method returns false.
             if (!String.IsNullOrEmpty(erro))
                 MessageBox.Show(erro, AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            else
+            else if (erro == null)
                 if (MessageBox.Show("Tem certeza de que deseja excluir o registro selecionado?", AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     erro = "";
 

@@ -419,8 +419,8 @@ namespace Garlavel
 		{
 			if (textoData.Enabled)
 			{
-				//** verificar se possui hora
-				if (!possuiHora()) // caso não possua hora
+				//** verificar se possui data
+				if (string.IsNullOrEmpty(textoData.Text)) // caso não possua data
 				{
 					//** atribuir a data atual
 					textoData.Text = DateTime.Today.ToString("dd/MM/yyyy");

@@ -16,7 +16,7 @@ namespace Garlavel
         private BindingList<Tabela_Codigo> fRegistros;
         /// <summary>
         /// One list serves search matches, filter results and the "Filtrar Seleção" view, and each
-        /// of those clears it before refilling.
+        /// of those clears or replaces it before refilling.
         /// </summary>
         private BindingList<Tabela_Codigo> fSelecionadas = new BindingList<Tabela_Codigo>();
         private HostInfo fInfo;
@@ -25,8 +25,8 @@ namespace Garlavel
         private Font fFontSelecionada;
         private Font fFontNormal;
         /// <summary>
-        /// Index into fSelecionadas for the previous/next buttons. It stays within 0..Count-1 and
-        /// is reset to 0 on every search that finds something.
+        /// Index into fSelecionadas for the previous/next buttons. It stays within 0..Count-1 (0
+        /// while the list is empty) and is reset to 0 on every search.
         /// </summary>
         private int fApontador;
 
@@ -164,7 +164,9 @@ namespace Garlavel
                 {
                     // Marcar os itens que estao selecionados
                     fStatus = Status.Selecao;
-                    fSelecionadas.Clear();
+                    // A new list, because the grid may be bound to the current one while its
+                    // selected rows are read.
+                    fSelecionadas = new BindingList<Tabela_Codigo>();
                     for (int index = 0; index < gridCodigos.Rows.Count; index++)
                     {
                         if (gridCodigos.Rows[index].Selected)
@@ -272,6 +274,8 @@ namespace Garlavel
             if (fSelecionadas.Count == 0)
             {
                 labelResultado.Text = "Nenhum código de barras encontrado";
+                fApontador = 0;
+                gridCodigos.Refresh();
             }
             else
             {
@@ -390,8 +394,7 @@ namespace Garlavel
         }
 
         /// <summary>
-        /// Status.Selecao has no branch here, so in that state the buttons keep whatever enabled
-        /// state they already had.
+        /// Status.Selecao enables the buttons as Filtro does, so Limpar returns to the full list.
         /// </summary>
         private void AtualizarBotoes()
         {
@@ -409,7 +412,7 @@ namespace Garlavel
                 botaoAnterior.Enabled = true;
                 botaoFiltrar.Enabled = true;
             }
-            else if (fStatus == Status.Filtro)
+            else if (fStatus == Status.Filtro || fStatus == Status.Selecao)
             {
                 botaoLimpar.Enabled = true;
                 botaoProximo.Enabled = false;

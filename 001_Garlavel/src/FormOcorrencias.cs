@@ -16,7 +16,7 @@ namespace Garlavel
 
         /// <summary>
         /// Search, Filtro and Selecao set this to the mode the grid is in. AtualizarBotoes handles
-        /// only Lista, Pesquisa and Filtro.
+        /// Selecao as Filtro.
         /// </summary>
         enum Status { Lista, Pesquisa, Filtro, Selecao }
 
@@ -28,7 +28,7 @@ namespace Garlavel
         private BindingList<Tabela_Ocorrencias> fOcorrencias = null;
         /// <summary>
         /// Holds the search matches, the filter result or the selected rows. Every search, filter
-        /// and "Filtrar Seleção" clears it first, so only the latest result is kept.
+        /// and "Filtrar Seleção" clears or replaces it first, so only the latest result is kept.
         /// </summary>
         private BindingList<Tabela_Ocorrencias> fSelecionadas = new BindingList<Tabela_Ocorrencias>();
         private HostInfo fInfo = null;
@@ -78,8 +78,10 @@ namespace Garlavel
             // other value keeps the icon set in the designer.
             if (ImageList.Images.ContainsKey(fCampoRelacao))
             {
-                Bitmap bitmap = new Bitmap(ImageList.Images[fCampoRelacao]);
-                this.Icon = Icon.FromHandle(bitmap.GetHicon());
+                using (Bitmap bitmap = new Bitmap(ImageList.Images[fCampoRelacao]))
+                {
+                    this.Icon = Icon.FromHandle(bitmap.GetHicon());
+                }
             }
             criarMenu();
             gridOcorrencias.DataSource = fOcorrencias;
@@ -164,7 +166,9 @@ namespace Garlavel
                 {
                     //Faz a carga da lista de items para a lista de consulta.
                     fStatus = Status.Selecao;
-                    fSelecionadas.Clear();
+                    // A new list, because the grid may be bound to the current one while its
+                    // selected rows are read.
+                    fSelecionadas = new BindingList<Tabela_Ocorrencias>();
                     // Rows are read in grid order, so the filtered list keeps the order they had
                     // on screen.
                     for (int i = 0; i < gridOcorrencias.Rows.Count; i++)
@@ -289,6 +293,8 @@ namespace Garlavel
             if (fSelecionadas.Count == 0)
             {
                 labelResultado.Text = "Nenhuma ocorrência encontrada";
+                fApontador = 0;
+                gridOcorrencias.Refresh();
             }
             else
             {
@@ -431,7 +437,7 @@ namespace Garlavel
                 return;
             }
 
-            if (fStatus == Status.Filtro)
+            if (fStatus == Status.Filtro || fStatus == Status.Selecao)
             {
                 botaoLimpar.Enabled = true;
                 botaoProximo.Enabled = false;

@@ -33,7 +33,7 @@ namespace Garlavel
                     Assunto = "Teste",
                     Contato = "Marcos",
                     Dia = DateTime.Today,
-                    Ocorrencia = @"Teste de ocorrência {0:00}"
+                    Ocorrencia = string.Format(@"Teste de ocorrência {0:00}", 1)
                 };
                 oc.Gravar(db);
             }

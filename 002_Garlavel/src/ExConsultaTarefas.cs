@@ -72,7 +72,7 @@ namespace Garlavel
             Garlavel.Garlavel_Util.UtilFormulario.PadronizarControles(this);
 
             // Application.ThreadException is process-wide, so each instance of this screen adds
-            // its own handler and every handler shows its message.
+            // its own handler and removes it in Dispose.
             Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
         }
 
@@ -237,6 +237,7 @@ namespace Garlavel
                 "-1",
                 conexao.IdUnidadeAtual);
             table = conexao.Fill(sql);
+            conexao.Dispose();
             fTabela_Fun = table.Copy();
 
             DataRow linha = table.NewRow();
@@ -296,7 +297,7 @@ namespace Garlavel
                     {
                        
                         this.fCaption = string.Format("{0} de {1:dd/MM/yyyy} até {2:dd/MM/yyyy}", CAPTION, this.dataInicial.Value, this.DataFinal.Value);
-                        OnAjustarCaption(CAPTION);
+                        OnAjustarCaption(fCaption);
                     }
                     HabilitarInterface(Abas.Resultado);
                     break;
@@ -553,9 +554,11 @@ namespace Garlavel
         /// </summary>
         public string funcionarioNome(object idUsuario)
         {
-            DbSql conexao = new DbSql(this.Config);
-            string sql = string.Format("SELECT Nome FROM Tabela_Fun WHERE Codigo = {0}", idUsuario);
-            return string.Format("{0}", conexao.ExecuteScalar(sql));
+            using (DbSql conexao = new DbSql(this.Config))
+            {
+                string sql = string.Format("SELECT Nome FROM Tabela_Fun WHERE Codigo = {0}", idUsuario);
+                return string.Format("{0}", conexao.ExecuteScalar(sql));
+            }
         }
 
         /// <summary>
@@ -566,44 +569,46 @@ namespace Garlavel
         /// </summary>
         private InfoResult aplicarAlteracaoPreco(DateTime data, object contador, string codigo, decimal preco, object codTabPre)
         {
-            DbSql conexao = new DbSql(this.Config);
-
-            // atualiza preco na tabela de preços ou na tabela de proutos
-            StringBuilder sql = new StringBuilder();
-
-            if ((codTabPre != null) && (codTabPre != DBNull.Value))
+            using (DbSql conexao = new DbSql(this.Config))
             {
-                sql.AppendFormat("UPDATE Tabela_Precos SET Preco = {0}", conexao.Con_Valor(preco));
-                sql.AppendFormat(", Data_Web = {0}", conexao.Con_DataHora(data));
-                sql.AppendFormat(" WHERE CodTabPre = {0} AND CodPro = {1}", codTabPre, conexao.Con_Texto(codigo));
-            }
-            else
-            {
-                sql.AppendFormat("UPDATE Tabela_Pro SET Preco_Venda = {0}", conexao.Con_Valor(preco));
-                sql.AppendFormat(", Data_Preco = {0}, Data_Atualizado = {0}, Data_GPO = {0}, Data_Web = {0}", conexao.Con_DataHora(data));
-                sql.AppendFormat(", Etiquetas = {0}", conexao.Con_Boolean(true));
-                sql.AppendFormat(" WHERE Codigo = {0}", conexao.Con_Texto(codigo));
-            }
 
-            ItemResult<int> result = conexao.ExecuteNonQueryResult(sql.ToString());
-            if (!result.Sucesso)
-            {
-                return result.ToInfoResult();
+                // atualiza preco na tabela de preços ou na tabela de proutos
+                StringBuilder sql = new StringBuilder();
+
+                if ((codTabPre != null) && (codTabPre != DBNull.Value))
+                {
+                    sql.AppendFormat("UPDATE Tabela_Precos SET Preco = {0}", conexao.Con_Valor(preco));
+                    sql.AppendFormat(", Data_Web = {0}", conexao.Con_DataHora(data));
+                    sql.AppendFormat(" WHERE CodTabPre = {0} AND CodPro = {1}", codTabPre, conexao.Con_Texto(codigo));
+                }
+                else
+                {
+                    sql.AppendFormat("UPDATE Tabela_Pro SET Preco_Venda = {0}", conexao.Con_Valor(preco));
+                    sql.AppendFormat(", Data_Preco = {0}, Data_Atualizado = {0}, Data_GPO = {0}, Data_Web = {0}", conexao.Con_DataHora(data));
+                    sql.AppendFormat(", Etiquetas = {0}", conexao.Con_Boolean(true));
+                    sql.AppendFormat(" WHERE Codigo = {0}", conexao.Con_Texto(codigo));
+                }
+
+                ItemResult<int> result = conexao.ExecuteNonQueryResult(sql.ToString());
+                if (!result.Sucesso)
+                {
+                    return result.ToInfoResult();
+                }
+
+                // atualiza a fila de preços
+                sql = new StringBuilder();
+                sql.AppendFormat("UPDATE Tabela_Fila_Precos SET Data_Aplicacao = {0}", conexao.Con_DataHora(data, true));
+                sql.AppendFormat(", Quem_Aplicou = {0}", this.Config.IdUsuario);
+                sql.AppendFormat(" WHERE Contador = {0}", contador);
+
+                result = conexao.ExecuteNonQueryResult(sql.ToString());
+                if (!result.Sucesso)
+                {
+                    return result.ToInfoResult();
+                }
+
+                return new InfoResult() { Sucesso = true };
             }
-
-            // atualiza a fila de preços
-            sql = new StringBuilder();
-            sql.AppendFormat("UPDATE Tabela_Fila_Precos SET Data_Aplicacao = {0}", conexao.Con_DataHora(data, true));
-            sql.AppendFormat(", Quem_Aplicou = {0}", this.Config.IdUsuario);
-            sql.AppendFormat(" WHERE Contador = {0}", contador);
-
-            result = conexao.ExecuteNonQueryResult(sql.ToString());
-            if (!result.Sucesso)
-            {
-                return result.ToInfoResult();
-            }
-
-            return new InfoResult() { Sucesso = true };
         }
 
         /// <summary>
@@ -793,8 +798,9 @@ namespace Garlavel
                 int numTarefa = Convert.ToInt32(((DataRowView)gridResultado.CurrentRow.DataBoundItem)["Contador"]);
                 // Codigo comes from the query row (TBL_Fun_Executa.Codigo, the executor's code),
                 // not from the designer column named Codigo, which has no DataPropertyName and
-                // stays hidden.
-                int codFuncExecuta = Convert.ToInt32(((DataRowView)gridResultado.CurrentRow.DataBoundItem)["Codigo"]);
+                // stays hidden. A task with no executor has none and gives 0.
+                object codigoExecuta = ((DataRowView)gridResultado.CurrentRow.DataBoundItem)["Codigo"];
+                int codFuncExecuta = codigoExecuta == DBNull.Value ? 0 : Convert.ToInt32(codigoExecuta);
                 // This static field is shared by every instance and holds the executor code of the
                 // last row opened.
                 Global.codigofuncionarioexecuta = codFuncExecuta;
@@ -934,6 +940,7 @@ namespace Garlavel
             {
                 components.Dispose();
             }
+            Application.ThreadException -= new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
             base.Dispose(disposing);
         }
 

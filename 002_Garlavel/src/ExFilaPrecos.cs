@@ -211,6 +211,7 @@ namespace Garlavel
 			stringBuilder.AppendLine("SELECT TOP 1 1 FROM Tabela_TabPreco");
 			DbSql dbSql = new DbSql(Config);
 			object obj = dbSql.ExecuteScalar(stringBuilder.ToString());
+			dbSql.Dispose();
 			if (obj == null || obj == DBNull.Value)
 			{
 				obj = 0;
@@ -233,7 +234,7 @@ namespace Garlavel
 				if (TableConsulta != null && TableConsulta.Rows.Count > 0)
 				{
 					fCaption = string.Format("{0} de {1:dd/MM/yyyy} até {2:dd/MM/yyyy}", "Fila de Alteração de Preços", dataInicial.Value, dataFinal.Value);
-					OnAjustarCaption("Fila de Alteração de Preços");
+					OnAjustarCaption(fCaption);
 				}
 				HabilitarInterface(Abas.Resultado);
 				break;
@@ -338,11 +339,12 @@ namespace Garlavel
 				Cursor.Current = Cursors.WaitCursor;
 				try
 				{
-					// Any exception from the query is swallowed, so the cursor is always restored.
+					// An exception from the query is shown, and the cursor is always restored.
 					Consulta();
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					MessageBox.Show("Ocorreu o erro ao processar a consulta [" + ex.Message + "]", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				Cursor.Current = Cursors.Default;
 			}
@@ -580,7 +582,8 @@ namespace Garlavel
 			// below. The failed row and the rest remain listed as pending.
 			foreach (DataRow dataRow in array2)
 			{
-				InfoResult infoResult = aplicarAlteracaoPreco(now, dataRow["Contador"], dataRow["Codigo"].ToString(), Convert.ToDecimal(dataRow["Preco_Venda"]), Convert.ToDecimal(dataRow["Preco"]), dataRow["CodTabPre"]);
+				// A product that no longer exists has no sale price; the old price is then 0.
+				InfoResult infoResult = aplicarAlteracaoPreco(now, dataRow["Contador"], dataRow["Codigo"].ToString(), dataRow["Preco_Venda"] == DBNull.Value ? 0m : Convert.ToDecimal(dataRow["Preco_Venda"]), Convert.ToDecimal(dataRow["Preco"]), dataRow["CodTabPre"]);
 				if (!infoResult.Sucesso)
 				{
 					Cursor.Current = Cursors.Default;
@@ -595,11 +598,11 @@ namespace Garlavel
 			}
 			progressBar.Visible = false;
 			Cursor.Current = Cursors.Default;
-			if (array.Length == 0)
+			if (num == 0)
 			{
 				MessageBox.Show("Nenhuma alteração de preço foi aplicada.", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			else if (array.Length == 1)
+			else if (num == 1)
 			{
 				MessageBox.Show("Uma alteração de preço foi aplicada com sucesso.", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
@@ -622,7 +625,10 @@ namespace Garlavel
 
 		public string funcionarioNome(object idUsuario)
 		{
-			return $"{new DbSql(Config).ExecuteScalar($"SELECT Nome FROM Tabela_Fun WHERE Codigo = {idUsuario}")}";
+			using (DbSql dbSql = new DbSql(Config))
+			{
+				return $"{dbSql.ExecuteScalar($"SELECT Nome FROM Tabela_Fun WHERE Codigo = {idUsuario}")}";
+			}
 		}
 
 		/// <summary>
@@ -700,6 +706,10 @@ namespace Garlavel
 					Sucesso = false,
 					Mensagem = "Ocorreu um erro ao aplicar as alterações de preço. \n Erro: " + ex.ToString()
 				};
+			}
+			finally
+			{
+				dbSql.Dispose();
 			}
 		}
 

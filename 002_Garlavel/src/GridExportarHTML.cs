@@ -100,10 +100,10 @@ namespace Garlavel
                 {
                     // DateTime columns are wrapped in single quotes, for example '01/02/2024', so
                     // that Excel keeps them as text instead of reinterpreting them when it opens
-                    // the HTML.
+                    // the HTML. A column not bound to the table (a button, say) is left as it is.
                     if (fGrid.DataSource is DataTable)
                     {
-                        if (((DataTable)fGrid.DataSource).Columns[coluna.DataPropertyName].DataType.Equals(typeof(DateTime)))
+                        if (((DataTable)fGrid.DataSource).Columns.Contains(coluna.DataPropertyName) && ((DataTable)fGrid.DataSource).Columns[coluna.DataPropertyName].DataType.Equals(typeof(DateTime)))
                         {
                             // DATA_TRANSMISSAO is left unquoted when the row's datadeenvio cell is
                             // empty. This assumes such a column exists, and a null Value would
@@ -133,7 +133,7 @@ namespace Garlavel
 
                         if (fGrid.DataSource is DataView)
                         {
-                            if (((DataView)fGrid.DataSource).Table.Columns[coluna.DataPropertyName].DataType.Equals(typeof(DateTime)))
+                            if (((DataView)fGrid.DataSource).Table.Columns.Contains(coluna.DataPropertyName) && ((DataView)fGrid.DataSource).Table.Columns[coluna.DataPropertyName].DataType.Equals(typeof(DateTime)))
                             {
                                 if (coluna.DataPropertyName.ToString() == "DATA_TRANSMISSAO" && linha.Cells["datadeenvio"].Value.ToString() == "")
                                 {
@@ -152,7 +152,7 @@ namespace Garlavel
                     // Alignment comes from DefaultCellStyle here, while the header uses
                     // InheritedStyle.
                     sb.AppendFormat("<td{0}><font color=\"{1}\" size=\"1\">", GetAlign(coluna.DefaultCellStyle.Alignment), HexConverter(linha.Cells[coluna.Name].InheritedStyle.ForeColor));
-                    sb.Append(string.Format("{0}", tagInicio + linha.Cells[coluna.Name].FormattedValue + tagFim));   
+                    sb.Append(string.Format("{0}", tagInicio + System.Net.WebUtility.HtmlEncode(Convert.ToString(linha.Cells[coluna.Name].FormattedValue)) + tagFim));   
                     sb.Append("</font></td>");
                 }
                 sb.Append("</tr>");

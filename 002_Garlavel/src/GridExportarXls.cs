@@ -28,9 +28,8 @@ namespace Garlavel
         {
             bool retorno = false;
 
-            // GetTempFileName creates an empty .tmp file. The .html copy is a separate path, and
-            // neither file is deleted here.
-            string arquivoTmp = Path.GetTempFileName() + ".html";
+            // A temp .html path, deleted once Excel is done with it.
+            string arquivoTmp = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".html");
             GridExportarHtml exportar = new GridExportarHtml(fGrid);
             // The HTML export's result is ignored. If it throws, the exception leaves this method
             // before Excel starts.
@@ -83,9 +82,9 @@ namespace Garlavel
                         campo = tExcel.InvokeMember("Range", System.Reflection.BindingFlags.GetProperty, null, oXl, new object[] { celula });
                         if (col.DefaultCellStyle.Format.Contains("#0."))
                         {
-                            // This pattern uses a dot for thousands and a comma for decimals, with
-                            // negatives in parentheses.
-                            string formato = "#.##0,00_);(#.##0,00)";
+                            // NumberFormat takes the invariant pattern (comma for thousands, dot for
+                            // decimals); Excel shows it in the user's locale. Negatives in parentheses.
+                            string formato = "#,##0.00_);(#,##0.00)";
                             campo.GetType().InvokeMember("NumberFormat", System.Reflection.BindingFlags.SetProperty, null, campo, new object[] { formato });
                             campo.GetType().InvokeMember("ColumnWidth", System.Reflection.BindingFlags.SetProperty, null, campo, new object[] { 12 }); 
                         }
@@ -135,11 +134,21 @@ namespace Garlavel
             }
             catch (Exception)
             {
-                // Excel is not quit on failure. Only the reference is dropped, so the process may
-                // stay open.
+                // The workbook is closed unsaved and Excel quit, so no hidden Excel stays running.
+                try
+                {
+                    if (oDoc != null)
+                        oDoc.GetType().InvokeMember("Close", System.Reflection.BindingFlags.InvokeMethod, null, oDoc, new object[] { false });
+                    if (oXl != null)
+                        oXl.GetType().InvokeMember("Quit", System.Reflection.BindingFlags.InvokeMethod, null, oXl, null);
+                }
+                catch (Exception)
+                {
+                }
                 oXl = null;
                 retorno = false;
             }
+            ArquivoUtil.Deletar(arquivoTmp);
             #endregion
 
             return retorno;

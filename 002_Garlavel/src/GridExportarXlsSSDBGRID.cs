@@ -64,9 +64,8 @@ namespace Garlavel
                 ArquivoUtil.Deletar(template);
             }
 
-            // This runs even if the export failed, so reading a missing Temp.html can throw out of
-            // the method.
-            if (rodapes != null && rodapes.Length > 0)
+            // Footers are added only when the export wrote Temp.html.
+            if (retorno && rodapes != null && rodapes.Length > 0)
             {
                 // carrega as linhas do arquvio para adicioar os rodapes.
                 string[] linhas = File.ReadAllLines(htmlTmp, Encoding.Default);
