@@ -22,12 +22,12 @@ namespace Garlavel
 		private const string CAPTION = "Fila de Alteração de Preços";
 
 		/// <summary>
-		/// Same value as the Apply menu ID handled in OnMenuExecute.
+		/// Menu ID of Apply.
 		/// </summary>
 		private const int Ope_Aplicar = 145;
 
 		/// <summary>
-		/// Same value as the Cancel menu ID handled in OnMenuExecute.
+		/// Menu ID of Cancel.
 		/// </summary>
 		private const int Ope_Deletar = 4;
 
@@ -87,7 +87,7 @@ namespace Garlavel
 
 		private LabelEdit labelTexto3;
 
-		private ComboEdit comboProdutos;
+		private ComboEdit comboSituacao;
 
 		private LabelEdit labelEdit5;
 
@@ -115,7 +115,7 @@ namespace Garlavel
 
 		private DataGridViewTextBoxColumn colQuemAplicou;
 
-		private DataGridViewTextBoxColumn colDataAplicaao;
+		private DataGridViewTextBoxColumn colDataAplicacao;
 
 		private DataGridViewTextBoxColumn colDataExclusao;
 
@@ -123,7 +123,7 @@ namespace Garlavel
 
 		public ExFilaPrecos()
 		{
-			fCaption = "Fila de Alteração de Preços";
+			fCaption = CAPTION;
 			InitializeComponent();
 			UtilFormulario.PadronizarControles(this, "Segoe UI", 8f, FontStyle.Regular, false);
 		}
@@ -134,7 +134,7 @@ namespace Garlavel
 			Config.FixedSizeForm = false;
 			Config.MinButton = true;
 			Config.MaxButton = true;
-			Config.Caption = "Fila de Alteração de Preços";
+			Config.Caption = CAPTION;
 		}
 
 		protected override void OnInitInterface()
@@ -164,8 +164,8 @@ namespace Garlavel
 			OnMenu(axCommandBars, Repositorio.Current.Icons);
 			Menu.AdicionarControle(70, "&Seleção", "Seleções da Consulta", true);
 			Menu.AdicionarControle(71, "&Lista", "Resultado da Consulta", false, true);
-			Menu.AdicionarControle(145, "&Aplicar", "Aplica as alterações selecionadas", false, true);
-			Menu.AdicionarControle(4, "&Cancelar", "Cancelar as alterações de preço", false, true);
+			Menu.AdicionarControle(Ope_Aplicar, "&Aplicar", "Aplica as alterações selecionadas", false, true);
+			Menu.AdicionarControle(Ope_Deletar, "&Cancelar", "Cancelar as alterações de preço", false, true);
 			Menu.AdicionarControle(74, "&Imprimir", "Imprimir Consulta");
 			Menu.AdicionarControle(77, "E&xportar", "Exportar Dados da Consulta");
 			Menu.AdicionarControle(78, "Fil&trar Seleção", "Filtrar Consulta");
@@ -206,19 +206,19 @@ namespace Garlavel
 			panelFiltros.Refresh();
 			dataInicial.Focus();
 			dataInicial.SelectAll();
-			comboProdutos.SelectedIndex = 0;
+			comboSituacao.SelectedIndex = 0;
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendLine("SELECT TOP 1 1 FROM Tabela_TabPreco");
 			DbSql dbSql = new DbSql(Config);
-			object obj = dbSql.ExecuteScalar(stringBuilder.ToString());
+			object tabelasPreco = dbSql.ExecuteScalar(stringBuilder.ToString());
 			dbSql.Dispose();
-			if (obj == null || obj == DBNull.Value)
+			if (tabelasPreco == null || tabelasPreco == DBNull.Value)
 			{
-				obj = 0;
+				tabelasPreco = 0;
 			}
 			// The price table column shows only when at least one price table exists. A null
 			// scalar counts as none.
-			colTabela.Visible = Convert.ToInt32(obj) > 0;
+			colTabela.Visible = Convert.ToInt32(tabelasPreco) > 0;
 		}
 
 		protected override void OnMenuExecute(object sender, MenuInfoEventArgs e)
@@ -226,14 +226,14 @@ namespace Garlavel
 			switch (e.IconeID)
 			{
 			case 70:
-				fCaption = "Fila de Alteração de Preços";
+				fCaption = CAPTION;
 				OnAjustarCaption(fCaption);
 				HabilitarInterface(Abas.Selecao);
 				break;
 			case 71:
 				if (TableConsulta != null && TableConsulta.Rows.Count > 0)
 				{
-					fCaption = string.Format("{0} de {1:dd/MM/yyyy} até {2:dd/MM/yyyy}", "Fila de Alteração de Preços", dataInicial.Value, dataFinal.Value);
+					fCaption = string.Format("{0} de {1:dd/MM/yyyy} até {2:dd/MM/yyyy}", CAPTION, dataInicial.Value, dataFinal.Value);
 					OnAjustarCaption(fCaption);
 				}
 				HabilitarInterface(Abas.Resultado);
@@ -271,30 +271,30 @@ namespace Garlavel
 					list.Add($"{labelRotulo1.Text} {labelTexto1.Text}");
 					list.Add($"{labelRotulo2.Text} {labelTexto2.Text}");
 					list.Add($"{labelRotulo3.Text} {labelTexto3.Text}");
-					formExportarExcelHml.Exportar(fCaption, "Fila de Alteração de Preços", gridResultado);
+					formExportarExcelHml.Exportar(fCaption, CAPTION, gridResultado);
 				}
 				break;
 			}
 			case 78:
 				filtrarSelecao();
 				break;
-			case 145:
+			case Ope_Aplicar:
 			{
-				int num = totalAlteracoesParaAplicar();
-				if (num > 0 && MessageBox.Show($"Confirma a alteração de preço em ({num}) produtos?", "Garlavel", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				int total = totalAlteracoesParaAplicar();
+				if (total > 0 && MessageBox.Show($"Confirma a alteração de preço em ({total}) produtos?", "Garlavel", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					aplicarAlteracoes();
 				}
 				break;
 			}
-			case 4:
+			case Ope_Deletar:
 			{
-				List<DataRow> list2 = listaCodigosPendentesDeletar();
+				List<DataRow> pendentes = listaCodigosPendentesDeletar();
 				// The default button is No, because no action on this screen reverses a
 				// cancellation.
-				if (list2.Count > 0 && MessageBox.Show($"Confirma a CANCELAMENTO das ({list2.Count}) alterações de preço selecionadas?", "Garlavel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+				if (pendentes.Count > 0 && MessageBox.Show($"Confirma a CANCELAMENTO das ({pendentes.Count}) alterações de preço selecionadas?", "Garlavel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
-					aplicarCancelamentos(list2);
+					aplicarCancelamentos(pendentes);
 				}
 				break;
 			}
@@ -370,16 +370,16 @@ namespace Garlavel
 			list.Add($"Tabela_Fila_Precos.Data_Cadastro BETWEEN {dbSql.Con_DataHora(dataInicial.Value)} AND {dbSql.Con_DataHora(dataFinal.Value, endOfDay: true, setarTempo: true)}");
 			// Situation index: 0 is pending (neither applied nor cancelled), 1 is applied, 2 is
 			// cancelled, and 3 is all, with no clause. Keep this in step with the items of
-			// comboProdutos.
-			if (comboProdutos.SelectedIndex == 0)
+			// comboSituacao.
+			if (comboSituacao.SelectedIndex == 0)
 			{
 				list.Add("Tabela_Fila_Precos.Quem_Aplicou IS NULL");
 			}
-			else if (comboProdutos.SelectedIndex == 1)
+			else if (comboSituacao.SelectedIndex == 1)
 			{
 				list.Add("NOT Tabela_Fila_Precos.Data_Aplicacao IS NULL");
 			}
-			else if (comboProdutos.SelectedIndex == 2)
+			else if (comboSituacao.SelectedIndex == 2)
 			{
 				list.Add("NOT Tabela_Fila_Precos.Data_Exclusao IS NULL");
 			}
@@ -388,10 +388,10 @@ namespace Garlavel
 			{
 				list.Add($"Tabela_Fila_Precos.Tipo = {dbSql.Con_Texto(comboOrigem.SelectedValue.ToString())}");
 			}
-			string text = comboAgrupamento.SqlWhere(dbSql, false, false);
-			if (!string.IsNullOrEmpty(text))
+			string filtroAgrupamento = comboAgrupamento.SqlWhere(dbSql, false, false);
+			if (!string.IsNullOrEmpty(filtroAgrupamento))
 			{
-				list.Add(text);
+				list.Add(filtroAgrupamento);
 			}
 			// The date clause is always present, so WHERE is always written.
 			if (list.Count > 0)
@@ -479,15 +479,15 @@ namespace Garlavel
 		/// </summary>
 		private int totalAlteracoesParaAplicar()
 		{
-			int num = 0;
+			int total = 0;
 			for (int i = 0; i < gridResultado.Rows.Count; i++)
 			{
 				if (((DataRowView)gridResultado.Rows[i].DataBoundItem).Row["Codigo_Aplicou"].ToString() == "")
 				{
-					num++;
+					total++;
 				}
 			}
-			return num;
+			return total;
 		}
 
 		private bool possuiAlteracoesParaAplicar()
@@ -514,7 +514,7 @@ namespace Garlavel
 			using (DbSql dbSql = new DbSql(Config))
 			{
 				List<string> list = new List<string>();
-				DateTime value = DateTime.Now;
+				DateTime agora = DateTime.Now;
 				foreach (DataRow row in rows)
 				{
 					list.Add(row["Contador"].ToString());
@@ -523,20 +523,20 @@ namespace Garlavel
 					// last batch is sent after the loop.
 					if (list.Count == 100)
 					{
-						dbSql.ExecuteNonQuery($"UPDATE Tabela_Fila_Precos SET Data_Exclusao = {dbSql.Con_DataHora(value, endOfDay: true)}, Quem_Aplicou = {Config.IdUsuario} WHERE Contador IN({string.Join(", ", list.ToArray())})");
+						dbSql.ExecuteNonQuery($"UPDATE Tabela_Fila_Precos SET Data_Exclusao = {dbSql.Con_DataHora(agora, endOfDay: true)}, Quem_Aplicou = {Config.IdUsuario} WHERE Contador IN({string.Join(", ", list.ToArray())})");
 						list.Clear();
 					}
 				}
 				if (list.Count > 0)
 				{
-					dbSql.ExecuteNonQuery($"UPDATE Tabela_Fila_Precos SET Data_Exclusao = {dbSql.Con_DataHora(value, endOfDay: true)}, Quem_Aplicou = {Config.IdUsuario} WHERE Contador IN({string.Join(", ", list.ToArray())})");
+					dbSql.ExecuteNonQuery($"UPDATE Tabela_Fila_Precos SET Data_Exclusao = {dbSql.Con_DataHora(agora, endOfDay: true)}, Quem_Aplicou = {Config.IdUsuario} WHERE Contador IN({string.Join(", ", list.ToArray())})");
 					list.Clear();
 				}
 			}
 			// Rows leave TableConsulta only after every batch has run.
-			foreach (DataRow row2 in rows)
+			foreach (DataRow row in rows)
 			{
-				TableConsulta.Rows.Remove(row2);
+				TableConsulta.Rows.Remove(row);
 			}
 			TableConsulta.AcceptChanges();
 			if (TableConsulta.Rows.Count == 0)
@@ -570,17 +570,16 @@ namespace Garlavel
 			funcionarioNome(Config.IdUsuario);
 			// Ordering by Codigo, then Data_Cadastro ascending, applies a product's older changes
 			// first. Its most recent queued price is the one left in place.
-			DataRow[] array = TableConsulta.Select("Codigo_Aplicou IS NULL", "Codigo, Data_Cadastro ASC");
+			DataRow[] pendentes = TableConsulta.Select("Codigo_Aplicou IS NULL", "Codigo, Data_Cadastro ASC");
 			progressBar.Value = 0;
 			progressBar.Minimum = 0;
-			progressBar.Maximum = array.Length;
+			progressBar.Maximum = pendentes.Length;
 			progressBar.Visible = true;
-			int num = 0;
+			int aplicadas = 0;
 			List<DataRow> list = new List<DataRow>();
-			DataRow[] array2 = array;
 			// Stops at the first failure. Rows committed before it stay applied and are removed
 			// below. The failed row and the rest remain listed as pending.
-			foreach (DataRow dataRow in array2)
+			foreach (DataRow dataRow in pendentes)
 			{
 				// A product that no longer exists has no sale price; the old price is then 0.
 				InfoResult infoResult = aplicarAlteracaoPreco(now, dataRow["Contador"], dataRow["Codigo"].ToString(), dataRow["Preco_Venda"] == DBNull.Value ? 0m : Convert.ToDecimal(dataRow["Preco_Venda"]), Convert.ToDecimal(dataRow["Preco"]), dataRow["CodTabPre"]);
@@ -592,23 +591,23 @@ namespace Garlavel
 					break;
 				}
 				list.Add(dataRow);
-				num++;
+				aplicadas++;
 				progressBar.Value++;
 				Application.DoEvents();
 			}
 			progressBar.Visible = false;
 			Cursor.Current = Cursors.Default;
-			if (num == 0)
+			if (aplicadas == 0)
 			{
 				MessageBox.Show("Nenhuma alteração de preço foi aplicada.", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			else if (num == 1)
+			else if (aplicadas == 1)
 			{
 				MessageBox.Show("Uma alteração de preço foi aplicada com sucesso.", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			else
 			{
-				MessageBox.Show($"({num}) Alterações de preço foram aplicadas com sucesso.", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show($"({aplicadas}) Alterações de preço foram aplicadas com sucesso.", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			// Only rows applied successfully leave the list. If none remain, the screen returns to
 			// the selection.
@@ -641,7 +640,7 @@ namespace Garlavel
 		{
 			DbSql dbSql = new DbSql(Config);
 			StringBuilder stringBuilder = new StringBuilder();
-			bool flag = false;
+			bool alteraProduto = false;
 			try
 			{
 				dbSql.Begin();
@@ -659,7 +658,7 @@ namespace Garlavel
 					stringBuilder.AppendFormat(", Data_Preco = {0}, Data_Atualizado = {0}, Data_GPO = {0}, Data_Web = {0}", dbSql.Con_DataHora(data));
 					stringBuilder.AppendFormat(", Etiquetas = {0}", dbSql.Con_Boolean(test: true));
 					stringBuilder.AppendFormat(" WHERE Codigo = {0}", dbSql.Con_Texto(codigo));
-					flag = true;
+					alteraProduto = true;
 				}
 				ItemResult<int> itemResult = dbSql.ExecuteNonQueryResult(stringBuilder.ToString());
 				if (!itemResult.Sucesso)
@@ -669,7 +668,7 @@ namespace Garlavel
 				}
 				// Automatic tables follow only product-level changes. A change aimed at a specific
 				// price table leaves them as they are.
-				if (flag)
+				if (alteraProduto)
 				{
 					InfoResult infoResult = aplicarAlteracaoPreco_Tabelas_Automaticas(dbSql, data, codigo, precoNovo);
 					if (!infoResult.Sucesso)
@@ -728,16 +727,16 @@ namespace Garlavel
 					{
 						foreach (DataRow row in itemResult.Dados.Rows)
 						{
-							decimal num = default(decimal);
+							decimal fator = default(decimal);
 							if (row["Fator"] != DBNull.Value)
 							{
-								num = Convert.ToDecimal(row["Fator"]);
+								fator = Convert.ToDecimal(row["Fator"]);
 							}
 							// The automatic price is the product price raised by Fator percent. A
 							// price of 10.00 with Fator 15 gives 11.50, Fator -10 gives 9.00, and
 							// a null Fator leaves 10.00.
-							decimal num2 = preco * (1m + num / 100m);
-							string cmdSQL = $"UPDATE Tabela_Precos SET Preco = {cBase.Con_Valor(num2)}, Data_Web = {cBase.Con_DataHora(data)} WHERE CodTabPre = {row["CodTabPre"]} AND CodPro = {cBase.Con_Texto(codigo)}";
+							decimal precoTabela = preco * (1m + fator / 100m);
+							string cmdSQL = $"UPDATE Tabela_Precos SET Preco = {cBase.Con_Valor(precoTabela)}, Data_Web = {cBase.Con_DataHora(data)} WHERE CodTabPre = {row["CodTabPre"]} AND CodPro = {cBase.Con_Texto(codigo)}";
 							ItemResult<int> itemResult2 = cBase.ExecuteNonQueryResult(cmdSQL);
 							if (!itemResult2.Sucesso)
 							{
@@ -785,8 +784,8 @@ namespace Garlavel
 						Menu.SetEnabled(77, enabled: false);
 					}
 				}
-				Menu.SetVisible(145, visivel: false);
-				Menu.SetVisible(4, visivel: false);
+				Menu.SetVisible(Ope_Aplicar, visivel: false);
+				Menu.SetVisible(Ope_Deletar, visivel: false);
 				Menu.SetVisible(78, visivel: false);
 				dataInicial.Focus();
 				dataInicial.SelectAll();
@@ -801,11 +800,11 @@ namespace Garlavel
 				Menu.SetVisible(71, visivel: true);
 				// Visibility follows permissions ID+1 (apply), ID+2 (cancel) and ID+3 (filter).
 				// Enabled state follows the data shown.
-				Menu.SetVisible(145, PermissoesV6(ID + 1, Config.IdUsuario));
-				Menu.SetEnabled(145, possuiAlteracoesParaAplicar());
+				Menu.SetVisible(Ope_Aplicar, PermissoesV6(ID + 1, Config.IdUsuario));
+				Menu.SetEnabled(Ope_Aplicar, possuiAlteracoesParaAplicar());
 				List<DataRow> list = listaCodigosPendentesDeletar();
-				Menu.SetVisible(4, PermissoesV6(ID + 2, Config.IdUsuario));
-				Menu.SetEnabled(4, list.Count > 0);
+				Menu.SetVisible(Ope_Deletar, PermissoesV6(ID + 2, Config.IdUsuario));
+				Menu.SetEnabled(Ope_Deletar, list.Count > 0);
 				Menu.SetVisible(78, PermissoesV6(ID + 3, Config.IdUsuario));
 				Menu.SetEnabled(78, enabled: true);
 				Menu.SetEnabled(74, enabled: true);
@@ -870,8 +869,8 @@ namespace Garlavel
 			}
 			else if (Menu.GetVisible(71))
 			{
-				Menu.SetVisible(145, PermissoesV6(ID + 1, Config.IdUsuario));
-				Menu.SetVisible(4, PermissoesV6(ID + 2, Config.IdUsuario));
+				Menu.SetVisible(Ope_Aplicar, PermissoesV6(ID + 1, Config.IdUsuario));
+				Menu.SetVisible(Ope_Deletar, PermissoesV6(ID + 2, Config.IdUsuario));
 				Menu.SetVisible(78, PermissoesV6(ID + 3, Config.IdUsuario));
 			}
 			return result;
@@ -902,12 +901,12 @@ namespace Garlavel
 						width += gridResultado.Columns[i].Width;
 					}
 				}
-				int num = gridResultado.Rows.Count * gridResultado.RowTemplate.Height;
-				num += gridResultado.ColumnHeadersHeight;
-				num += gridResultado.ColumnHeadersHeight;
+				int altura = gridResultado.Rows.Count * gridResultado.RowTemplate.Height;
+				altura += gridResultado.ColumnHeadersHeight;
+				altura += gridResultado.ColumnHeadersHeight;
 				if (gridResultado.ColumnHeadersVisible)
 				{
-					num += gridResultado.ColumnHeadersHeight;
+					altura += gridResultado.ColumnHeadersHeight;
 				}
 				OnAjustarTelaConsulta(Math.Max(width, height), 600);
 			}
@@ -916,9 +915,9 @@ namespace Garlavel
 
 		private void gridResultado_SelectionChanged(object sender, EventArgs e)
 		{
-			Menu.SetEnabled(145, possuiAlteracoesParaAplicar());
+			Menu.SetEnabled(Ope_Aplicar, possuiAlteracoesParaAplicar());
 			List<DataRow> list = listaCodigosPendentesDeletar();
-			Menu.SetEnabled(4, list.Count > 0);
+			Menu.SetEnabled(Ope_Deletar, list.Count > 0);
 		}
 
 		/// <summary>
@@ -929,14 +928,14 @@ namespace Garlavel
 		private void AtualizarOrdenacaoGrid()
 		{
 			OrdenacaoGridAtualizando_Resultado = true;
-			int num = OrdenacoesV6(ID + 10, Config.IdUsuario);
-			int num2 = OrdenacoesV6(ID + 11, Config.IdUsuario);
+			int coluna = OrdenacoesV6(ID + 10, Config.IdUsuario);
+			int ordem = OrdenacoesV6(ID + 11, Config.IdUsuario);
 			// A stored index past the last column falls back to the first column.
-			if (num > gridResultado.Columns.Count - 1)
+			if (coluna > gridResultado.Columns.Count - 1)
 			{
-				num = 0;
+				coluna = 0;
 			}
-			gridResultado.Sort(gridResultado.Columns[num], (num2 == 0) ? ListSortDirection.Ascending : ListSortDirection.Descending);
+			gridResultado.Sort(gridResultado.Columns[coluna], (ordem == 0) ? ListSortDirection.Ascending : ListSortDirection.Descending);
 			for (int i = 0; i < gridResultado.Columns.Count; i++)
 			{
 				if (i == gridResultado.SortedColumn.Index)
@@ -957,9 +956,9 @@ namespace Garlavel
 			{
 				// Saves 0 for ascending and 1 otherwise, the same coding AtualizarOrdenacaoGrid
 				// reads back.
-				int val = ((gridResultado.SortOrder != SortOrder.Ascending) ? 1 : 0);
+				int ordem = ((gridResultado.SortOrder != SortOrder.Ascending) ? 1 : 0);
 				OrdenacoesV6(ID + 10, Config.IdUsuario, gravar: true, gridResultado.SortedColumn.Index);
-				OrdenacoesV6(ID + 11, Config.IdUsuario, gravar: true, val);
+				OrdenacoesV6(ID + 11, Config.IdUsuario, gravar: true, ordem);
 			}
 		}
 
@@ -997,7 +996,7 @@ namespace Garlavel
 			this.panelFiltros = new System.Windows.Forms.Panel();
 			this.comboOrigem = new Garlavel.Controls.ComboEdit();
 			this.labelEdit1 = new Garlavel.Controls.LabelEdit();
-			this.comboProdutos = new Garlavel.Controls.ComboEdit();
+			this.comboSituacao = new Garlavel.Controls.ComboEdit();
 			this.labelEdit5 = new Garlavel.Controls.LabelEdit();
 			this.tempExportaIcone = new System.Windows.Forms.PictureBox();
 			this.comboAgrupamento = new Garlavel.Controls.ComboAgrupamento();
@@ -1018,7 +1017,7 @@ namespace Garlavel
 			this.colCadastro = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.colPreco = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.colQuemAplicou = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.colDataAplicaao = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colDataAplicacao = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.colDataExclusao = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.progressBar = new System.Windows.Forms.ProgressBar();
 			this.panelResumo = new System.Windows.Forms.Panel();
@@ -1043,7 +1042,7 @@ namespace Garlavel
 			this.panelFiltros.BackColor = System.Drawing.SystemColors.Control;
 			this.panelFiltros.Controls.Add(this.comboOrigem);
 			this.panelFiltros.Controls.Add(this.labelEdit1);
-			this.panelFiltros.Controls.Add(this.comboProdutos);
+			this.panelFiltros.Controls.Add(this.comboSituacao);
 			this.panelFiltros.Controls.Add(this.labelEdit5);
 			this.panelFiltros.Controls.Add(this.tempExportaIcone);
 			this.panelFiltros.Controls.Add(this.comboAgrupamento);
@@ -1076,14 +1075,14 @@ namespace Garlavel
 			this.labelEdit1.TabIndex = 8;
 			this.labelEdit1.Text = "Origem";
 			this.labelEdit1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.comboProdutos.DataField = null;
-			this.comboProdutos.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.comboProdutos.FormattingEnabled = true;
-			this.comboProdutos.Items.AddRange(new object[4] { "Pendentes", "Aplicados", "Excluídos", " (Todos)" });
-			this.comboProdutos.Location = new System.Drawing.Point(102, 33);
-			this.comboProdutos.Name = "comboProdutos";
-			this.comboProdutos.Size = new System.Drawing.Size(233, 21);
-			this.comboProdutos.TabIndex = 3;
+			this.comboSituacao.DataField = null;
+			this.comboSituacao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboSituacao.FormattingEnabled = true;
+			this.comboSituacao.Items.AddRange(new object[4] { "Pendentes", "Aplicados", "Excluídos", " (Todos)" });
+			this.comboSituacao.Location = new System.Drawing.Point(102, 33);
+			this.comboSituacao.Name = "comboSituacao";
+			this.comboSituacao.Size = new System.Drawing.Size(233, 21);
+			this.comboSituacao.TabIndex = 3;
 			this.labelEdit5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.labelEdit5.Location = new System.Drawing.Point(0, 34);
 			this.labelEdit5.Name = "labelEdit5";
@@ -1179,7 +1178,7 @@ namespace Garlavel
 			this.gridResultado.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.gridResultado.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SingleVertical;
 			this.gridResultado.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.gridResultado.Columns.AddRange(this.colOrigem, this.colTabela, this.colCodigo, this.colDescricao, this.colFuncionario, this.colCadastro, this.colPreco, this.colQuemAplicou, this.colDataAplicaao, this.colDataExclusao);
+			this.gridResultado.Columns.AddRange(this.colOrigem, this.colTabela, this.colCodigo, this.colDescricao, this.colFuncionario, this.colCadastro, this.colPreco, this.colQuemAplicou, this.colDataAplicacao, this.colDataExclusao);
 			this.gridResultado.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.gridResultado.Font = new System.Drawing.Font("Segoe UI", 8f);
 			this.gridResultado.GridColor = System.Drawing.SystemColors.Control;
@@ -1248,13 +1247,13 @@ namespace Garlavel
 			this.colQuemAplicou.Name = "colQuemAplicou";
 			this.colQuemAplicou.ReadOnly = true;
 			this.colQuemAplicou.Width = 120;
-			this.colDataAplicaao.DataPropertyName = "Data_Aplicacao";
+			this.colDataAplicacao.DataPropertyName = "Data_Aplicacao";
 			dataGridViewCellStyle5.Format = "dd/MM/yyyy HH:mm:ss";
-			this.colDataAplicaao.DefaultCellStyle = dataGridViewCellStyle5;
-			this.colDataAplicaao.HeaderText = "Dt Aplicação";
-			this.colDataAplicaao.Name = "colDataAplicaao";
-			this.colDataAplicaao.ReadOnly = true;
-			this.colDataAplicaao.Width = 120;
+			this.colDataAplicacao.DefaultCellStyle = dataGridViewCellStyle5;
+			this.colDataAplicacao.HeaderText = "Dt Aplicação";
+			this.colDataAplicacao.Name = "colDataAplicacao";
+			this.colDataAplicacao.ReadOnly = true;
+			this.colDataAplicacao.Width = 120;
 			this.colDataExclusao.DataPropertyName = "Data_Exclusao";
 			dataGridViewCellStyle6.Format = "dd/MM/yyyy HH:mm:ss";
 			this.colDataExclusao.DefaultCellStyle = dataGridViewCellStyle6;

@@ -237,7 +237,7 @@ public static class Tests
         var linhas = new List<System.Data.DataRow>(Campo<System.Data.DataTable>(tela, "TableConsulta").Select("Codigo = 'P2'"));
         Chamar(tela, "aplicarCancelamentos", linhas);
         Verificar(!(Escalar("SELECT Data_Exclusao FROM Tabela_Fila_Precos WHERE Codigo = 'P2'") is DBNull), "not cancelled");
-        Campo<ComboBox>(tela, "comboProdutos").SelectedIndex = 3; // (Todos): the cancelled row is listed again
+        Campo<ComboBox>(tela, "comboSituacao").SelectedIndex = 3; // (Todos): the cancelled row is listed again
         Chamar(tela, "Consulta");
         Verificar(tela.Menu.GetVisible(74) && tela.Menu.GetVisible(77), "print and export not on the bar");
         Chamar(tela, "aplicarAlteracoes");
