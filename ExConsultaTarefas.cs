@@ -59,7 +59,7 @@ namespace Garlavel
         private const int MENU_EXPORTAR = 77;
         private const int MENU_FILTRAR = 78;
         private DataTable TableConsulta;
-        private string fCaption = "Histórico das Tarefas";
+        private string fCaption = CAPTION;
         private DataTable fTabela_Fun;
         private bool fExecutouUmaConsulta;
         private bool fDataInicialFocus;
@@ -189,7 +189,7 @@ namespace Garlavel
             TemaUtil.SetTema(Config.TemaAtual);
 
             this.axCommandBars.VisualTheme = TemaUtil.Atual.VisualTheme;
-            TemaUtil.UpdateControlsLayout((UserControl)this);
+            TemaUtil.UpdateControlsLayout(this);
 
             // Menu is null only on the first call, so the menu, combos and employee list are built
             // once per instance.
@@ -296,7 +296,7 @@ namespace Garlavel
                     if ((TableConsulta != null) && (TableConsulta.Rows.Count > 0))
                     {
                        
-                        this.fCaption = string.Format("{0} de {1:dd/MM/yyyy} até {2:dd/MM/yyyy}", CAPTION, this.dataInicial.Value, this.DataFinal.Value);
+                        this.fCaption = string.Format("{0} de {1:dd/MM/yyyy} até {2:dd/MM/yyyy}", CAPTION, this.dataInicial.Value, this.dataFinal.Value);
                         OnAjustarCaption(fCaption);
                     }
                     HabilitarInterface(Abas.Resultado);
@@ -368,7 +368,7 @@ namespace Garlavel
         private void botaoOk_ClickEvent(object sender, System.EventArgs e)
         {
             this.dataInicial.ForceValidade();
-            this.DataFinal.ForceValidade();
+            this.dataFinal.ForceValidade();
 
             if (this.dataInicial.EditValue == null)
             {
@@ -376,14 +376,14 @@ namespace Garlavel
                 this.dataInicial.Focus();
                 return;
             }
-            if (this.DataFinal.EditValue == null)
+            if (this.dataFinal.EditValue == null)
             {
                 MessageBox.Show("Data final inválida!", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.DataFinal.Focus();
+                this.dataFinal.Focus();
                 return;
             }
             // Equal dates pass; only a start after the end is refused.
-            if (dataInicial.Value > DataFinal.Value)
+            if (dataInicial.Value > dataFinal.Value)
             {
                 MessageBox.Show("Período inválido! A data inicial é maior que a data final.", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.dataInicial.Focus(); return;
@@ -435,14 +435,14 @@ namespace Garlavel
             where.Add(string.Format(
                 "{2} BETWEEN {0} AND {1}", 
                 conexao.Con_DataHora(this.dataInicial.Value, false, false),
-                conexao.Con_DataHora(this.DataFinal.Value, true, true),
+                conexao.Con_DataHora(this.dataFinal.Value, true, true),
                 this.filtroComboData()));
 
             // Empty, non-numeric or overflowing text parses to 0 and adds no condition, so the
             // task number narrows the search only when it is a positive int.
-            if (this.Converte_String_em_Int(this.txtNum_Terefa.Text.ToString()) > 0)
+            if (this.Converte_String_em_Int(this.txtNum_Tarefa.Text) > 0)
             {
-                where.Add(string.Format("Contador = {0}", this.txtNum_Terefa.Text.ToString()));
+                where.Add(string.Format("Contador = {0}", this.txtNum_Tarefa.Text));
             }
 
             if (Convert.ToInt32(cmbQuemExecuta.SelectedValue) > 0)
@@ -452,7 +452,7 @@ namespace Garlavel
 
             // -1 is the "(Todas)" row and adds no condition. 0 ("Nenhuma") is a real value, hence
             // >= 0 rather than > 0. Example: picking "Baixa" adds "Prioridade = 2".
-            if (Convert.ToInt16((cmbPrioridade.SelectedValue)) >= 0)
+            if (Convert.ToInt16(cmbPrioridade.SelectedValue) >= 0)
             {
                 where.Add(string.Format("Prioridade = {0}", cmbPrioridade.SelectedValue));
             }
@@ -541,7 +541,7 @@ namespace Garlavel
             }
 
             this.TableConsulta.Dispose();
-            this.TableConsulta = this.TableConsulta = table;
+            this.TableConsulta = table;
 
             this.gridResultado.DataSource = new DataView(TableConsulta);
 
@@ -722,7 +722,7 @@ namespace Garlavel
 
         private bool Verificar_Permissoes()
         {
-            bool sRetorno = true;
+            bool retorno = true;
 
             // Without the base permission ID the screen is closed and false is returned. Otherwise
             // print and export visibility is refreshed only while Lista is showing.
@@ -730,8 +730,8 @@ namespace Garlavel
             {
                 MessageBox.Show("Você não tem permissão para esta operação.", "Garlavel", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 OnFechar();
-                sRetorno = false;
-                return sRetorno;
+                retorno = false;
+                return retorno;
             }
             else
             {
@@ -742,7 +742,7 @@ namespace Garlavel
                 }
             }
 
-            return sRetorno;
+            return retorno;
 
         }
 
@@ -759,27 +759,27 @@ namespace Garlavel
             // 110, 130 and 120 pass 360. The height is fixed at 600.
             if (!fExecutouUmaConsulta)
             {
-                int ls_de_col = 0;
+                int larguraColunas = 0;
 
-                int width_grid = 0;
+                int larguraGrade = 0;
 
                 int i;
 
                 for (i = 0; i < this.gridResultado.ColumnCount; i++)
                 {
                     if (this.gridResultado.Columns[i].Visible)
-                        ls_de_col = ls_de_col + gridResultado.Columns[i].Width;
+                        larguraColunas = larguraColunas + gridResultado.Columns[i].Width;
                 }
 
-                int MEDIDA_ROW = gridResultado.Rows.Count * this.gridResultado.RowTemplate.Height;
+                int alturaLinhas = gridResultado.Rows.Count * this.gridResultado.RowTemplate.Height;
 
-                MEDIDA_ROW = MEDIDA_ROW + this.gridResultado.ColumnHeadersHeight;
-                MEDIDA_ROW = MEDIDA_ROW + this.gridResultado.ColumnHeadersHeight;
+                alturaLinhas = alturaLinhas + this.gridResultado.ColumnHeadersHeight;
+                alturaLinhas = alturaLinhas + this.gridResultado.ColumnHeadersHeight;
                 if (this.gridResultado.ColumnHeadersVisible)
-                    MEDIDA_ROW = MEDIDA_ROW + this.gridResultado.ColumnHeadersHeight;
+                    alturaLinhas = alturaLinhas + this.gridResultado.ColumnHeadersHeight;
 
 
-                OnAjustarTelaConsulta(Math.Max(ls_de_col, width_grid), 600);
+                OnAjustarTelaConsulta(Math.Max(larguraColunas, larguraGrade), 600);
             }
             fExecutouUmaConsulta = true;
         }
@@ -898,7 +898,7 @@ namespace Garlavel
         private Garlavel.Controls.ShapeControl shapeControl1;
         private AxXtremeSuiteControls.AxPushButton botaoOk;
         private Garlavel.Controls.FiltroPeriodo filtroPeriodo;
-        private Garlavel.Controls.DataEdit DataFinal;
+        private Garlavel.Controls.DataEdit dataFinal;
         private Garlavel.Controls.DataEdit dataInicial;
         private Garlavel.Controls.LabelEdit lbl_Ate;
         private Garlavel.Controls.LabelEdit lblPeriodo;
@@ -919,7 +919,7 @@ namespace Garlavel
         private Garlavel.Controls.LabelEdit labelResumoTitulo;
         private Garlavel.Controls.ShapeControl shapeControl2;
         private Garlavel.Controls.LabelEdit lblNumTarefa;
-        private Garlavel.Controls.InteitoEdit txtNum_Terefa;
+        private Garlavel.Controls.InteitoEdit txtNum_Tarefa;
         private System.Windows.Forms.DataGridViewTextBoxColumn colContador;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDia_lancamento;
         private System.Windows.Forms.DataGridViewTextBoxColumn colAssunto;
@@ -970,7 +970,7 @@ namespace Garlavel
             this.progressBar = new System.Windows.Forms.ProgressBar();
             this.axCommandBars = new AxXtremeCommandBars.AxCommandBars();
             this.panelFiltros = new System.Windows.Forms.Panel();
-            this.txtNum_Terefa = new Garlavel.Controls.InteitoEdit();
+            this.txtNum_Tarefa = new Garlavel.Controls.InteitoEdit();
             this.lblNumTarefa = new Garlavel.Controls.LabelEdit();
             this.txtPesquisar_Ocorrencia = new System.Windows.Forms.TextBox();
             this.lblPesquisar_Ocorrencia = new Garlavel.Controls.LabelEdit();
@@ -984,7 +984,7 @@ namespace Garlavel
             this.shapeControl1 = new Garlavel.Controls.ShapeControl();
             this.botaoOk = new AxXtremeSuiteControls.AxPushButton();
             this.filtroPeriodo = new Garlavel.Controls.FiltroPeriodo();
-            this.DataFinal = new Garlavel.Controls.DataEdit();
+            this.dataFinal = new Garlavel.Controls.DataEdit();
             this.dataInicial = new Garlavel.Controls.DataEdit();
             this.lbl_Ate = new Garlavel.Controls.LabelEdit();
             this.lblPeriodo = new Garlavel.Controls.LabelEdit();
@@ -1211,7 +1211,7 @@ namespace Garlavel
             // panelFiltros
             // 
             this.panelFiltros.BackColor = System.Drawing.SystemColors.Control;
-            this.panelFiltros.Controls.Add(this.txtNum_Terefa);
+            this.panelFiltros.Controls.Add(this.txtNum_Tarefa);
             this.panelFiltros.Controls.Add(this.lblNumTarefa);
             this.panelFiltros.Controls.Add(this.txtPesquisar_Ocorrencia);
             this.panelFiltros.Controls.Add(this.lblPesquisar_Ocorrencia);
@@ -1226,7 +1226,7 @@ namespace Garlavel
             this.panelFiltros.Controls.Add(this.botaoOk);
             this.panelFiltros.Controls.Add(this.filtroPeriodo);
             this.panelFiltros.Controls.Add(this.dataInicial);
-            this.panelFiltros.Controls.Add(this.DataFinal);
+            this.panelFiltros.Controls.Add(this.dataFinal);
             this.panelFiltros.Controls.Add(this.lbl_Ate);
             this.panelFiltros.Controls.Add(this.lblPeriodo);
             this.panelFiltros.Location = new System.Drawing.Point(20, 33);
@@ -1235,15 +1235,15 @@ namespace Garlavel
             this.panelFiltros.TabIndex = 6;
             this.panelFiltros.Visible = false;
             // 
-            // txtNum_Terefa
+            // txtNum_Tarefa
             // 
-            this.txtNum_Terefa.DataField = null;
-            this.txtNum_Terefa.EditValue = null;
-            this.txtNum_Terefa.Location = new System.Drawing.Point(131, 155);
-            this.txtNum_Terefa.Name = "txtNum_Terefa";
-            this.txtNum_Terefa.Size = new System.Drawing.Size(233, 20);
-            this.txtNum_Terefa.TabIndex = 7;
-            this.txtNum_Terefa.Value = 0;
+            this.txtNum_Tarefa.DataField = null;
+            this.txtNum_Tarefa.EditValue = null;
+            this.txtNum_Tarefa.Location = new System.Drawing.Point(131, 155);
+            this.txtNum_Tarefa.Name = "txtNum_Tarefa";
+            this.txtNum_Tarefa.Size = new System.Drawing.Size(233, 20);
+            this.txtNum_Tarefa.TabIndex = 7;
+            this.txtNum_Tarefa.Value = 0;
             // 
             // lblNumTarefa
             // 
@@ -1376,7 +1376,7 @@ namespace Garlavel
             // filtroPeriodo
             // 
             this.filtroPeriodo.BackColor = System.Drawing.Color.Transparent;
-            this.filtroPeriodo.DataFinalControl = this.DataFinal;
+            this.filtroPeriodo.DataFinalControl = this.dataFinal;
             this.filtroPeriodo.DataInicialControl = this.dataInicial;
             this.filtroPeriodo.Location = new System.Drawing.Point(317, 17);
             this.filtroPeriodo.MaximumSize = new System.Drawing.Size(46, 21);
@@ -1387,19 +1387,19 @@ namespace Garlavel
             this.filtroPeriodo.DateChanged += new System.EventHandler(this.filtroPeriodo_DateChanged);
             this.filtroPeriodo.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.Controles_PreviewKeyDown);
             // 
-            // DataFinal
+            // dataFinal
             // 
-            this.DataFinal.DataField = null;
-            this.DataFinal.EditValue = null;
-            this.DataFinal.Location = new System.Drawing.Point(237, 18);
-            this.DataFinal.Mask = "00/00/0000";
-            this.DataFinal.Name = "DataFinal";
-            this.DataFinal.Size = new System.Drawing.Size(75, 20);
-            this.DataFinal.TabIndex = 1;
-            this.DataFinal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.DataFinal.UseMaskFormat = true;
-            this.DataFinal.ValidatingType = typeof(System.DateTime);
-            this.DataFinal.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.Controles_PreviewKeyDown);
+            this.dataFinal.DataField = null;
+            this.dataFinal.EditValue = null;
+            this.dataFinal.Location = new System.Drawing.Point(237, 18);
+            this.dataFinal.Mask = "00/00/0000";
+            this.dataFinal.Name = "dataFinal";
+            this.dataFinal.Size = new System.Drawing.Size(75, 20);
+            this.dataFinal.TabIndex = 1;
+            this.dataFinal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.dataFinal.UseMaskFormat = true;
+            this.dataFinal.ValidatingType = typeof(System.DateTime);
+            this.dataFinal.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.Controles_PreviewKeyDown);
             // 
             // dataInicial
             // 

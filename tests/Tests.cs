@@ -293,7 +293,7 @@ public static class Tests
     {
         var tela = Tela<ExConsultaTarefas>("");
         var inicial = Campo<Garlavel.Controls.DataEdit>(tela, "dataInicial");
-        var final = Campo<Garlavel.Controls.DataEdit>(tela, "DataFinal");
+        var final = Campo<Garlavel.Controls.DataEdit>(tela, "dataFinal");
         inicial.Value = DateTime.Today.AddDays(1);
         final.Value = DateTime.Today;
         Chamar(tela, "botaoOk_ClickEvent", null, EventArgs.Empty);
