@@ -166,9 +166,9 @@ namespace Garlavel
 			Menu.AdicionarControle(71, "&Lista", "Resultado da Consulta", false, true);
 			Menu.AdicionarControle(Ope_Aplicar, "&Aplicar", "Aplica as alterações selecionadas", false, true);
 			Menu.AdicionarControle(Ope_Deletar, "&Cancelar", "Cancelar as alterações de preço", false, true);
-			Menu.AdicionarControle(74, "&Imprimir", "Imprimir Consulta");
-			Menu.AdicionarControle(77, "E&xportar", "Exportar Dados da Consulta");
-			Menu.AdicionarControle(78, "Fil&trar Seleção", "Filtrar Consulta");
+			Menu.AdicionarControle((int)MenuIcons.Print, "&Imprimir", "Imprimir Consulta");
+			Menu.AdicionarControle((int)MenuIcons.Export, "E&xportar", "Exportar Dados da Consulta");
+			Menu.AdicionarControle((int)MenuIcons.SearchClear, "Fil&trar Seleção", "Filtrar Consulta");
 			// Origin codes match Tabela_Fila_Precos.Tipo, and the first row's empty code means
 			// every origin. One table feeds both the filter combo and the grid column.
 			TableOrigem = new DataTable("Origem");
@@ -241,7 +241,7 @@ namespace Garlavel
 			case 73:
 				HabilitarInterface(Abas.Resumo);
 				break;
-			case 74:
+			case (int)MenuIcons.Print:
 			{
 				string user = "";
 				string empresa = Config.Caption;
@@ -263,7 +263,7 @@ namespace Garlavel
 				new GridImprimir(HostInfo, gridResultado).Imprimir(user, empresa, titulo, versao);
 				break;
 			}
-			case 77:
+			case (int)MenuIcons.Export:
 			{
 				using (FormExportarExcelHml formExportarExcelHml = new FormExportarExcelHml(HostInfo))
 				{
@@ -275,7 +275,7 @@ namespace Garlavel
 				}
 				break;
 			}
-			case 78:
+			case (int)MenuIcons.SearchClear:
 				filtrarSelecao();
 				break;
 			case Ope_Aplicar:
@@ -769,24 +769,24 @@ namespace Garlavel
 				panelResumo.Visible = false;
 				Menu.SetChecked(70, check: true);
 				Menu.SetChecked(71, check: false);
-				Menu.SetChecked(78, check: false);
+				Menu.SetChecked((int)MenuIcons.SearchClear, check: false);
 				// With results kept, the list stays reachable, while print and export are disabled
 				// until the list is shown again.
 				if (TableConsulta != null && TableConsulta.Rows.Count > 0)
 				{
 					Menu.SetVisible(71, visivel: true);
-					if (Menu.GetVisible(74))
+					if (Menu.GetVisible((int)MenuIcons.Print))
 					{
-						Menu.SetEnabled(74, enabled: false);
+						Menu.SetEnabled((int)MenuIcons.Print, enabled: false);
 					}
-					if (Menu.GetVisible(77))
+					if (Menu.GetVisible((int)MenuIcons.Export))
 					{
-						Menu.SetEnabled(77, enabled: false);
+						Menu.SetEnabled((int)MenuIcons.Export, enabled: false);
 					}
 				}
 				Menu.SetVisible(Ope_Aplicar, visivel: false);
 				Menu.SetVisible(Ope_Deletar, visivel: false);
-				Menu.SetVisible(78, visivel: false);
+				Menu.SetVisible((int)MenuIcons.SearchClear, visivel: false);
 				dataInicial.Focus();
 				dataInicial.SelectAll();
 			}
@@ -805,16 +805,16 @@ namespace Garlavel
 				List<DataRow> list = listaCodigosPendentesDeletar();
 				Menu.SetVisible(Ope_Deletar, PermissoesV6(ID + 2, Config.IdUsuario));
 				Menu.SetEnabled(Ope_Deletar, list.Count > 0);
-				Menu.SetVisible(78, PermissoesV6(ID + 3, Config.IdUsuario));
-				Menu.SetEnabled(78, enabled: true);
-				Menu.SetEnabled(74, enabled: true);
-				Menu.SetEnabled(77, enabled: true);
+				Menu.SetVisible((int)MenuIcons.SearchClear, PermissoesV6(ID + 3, Config.IdUsuario));
+				Menu.SetEnabled((int)MenuIcons.SearchClear, enabled: true);
+				Menu.SetEnabled((int)MenuIcons.Print, enabled: true);
+				Menu.SetEnabled((int)MenuIcons.Export, enabled: true);
 			}
 			else if (aba == Abas.Resumo)
 			{
 				Menu.SetChecked(70, check: false);
 				Menu.SetChecked(71, check: false);
-				Menu.SetEnabled(78, enabled: false);
+				Menu.SetEnabled((int)MenuIcons.SearchClear, enabled: false);
 				panelFiltros.Visible = false;
 				panelResultado.Visible = false;
 				panelResumo.Visible = true;
@@ -871,7 +871,7 @@ namespace Garlavel
 			{
 				Menu.SetVisible(Ope_Aplicar, PermissoesV6(ID + 1, Config.IdUsuario));
 				Menu.SetVisible(Ope_Deletar, PermissoesV6(ID + 2, Config.IdUsuario));
-				Menu.SetVisible(78, PermissoesV6(ID + 3, Config.IdUsuario));
+				Menu.SetVisible((int)MenuIcons.SearchClear, PermissoesV6(ID + 3, Config.IdUsuario));
 			}
 			return result;
 		}

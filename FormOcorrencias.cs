@@ -134,23 +134,23 @@ namespace Garlavel
         {
             menuInfo = new MenuInfo(axCommandBars, Repositorio.Current.Icons, true, XTPBarPosition.xtpBarTop, true);
 
-            menuInfo.AdicionarControle(14, "&Pesquisar", "", true, false, false);
-            menuInfo.AdicionarControle(78, "&Fil&trar Seleção", "Filtrar Consulta", true, false, false);
-            menuInfo.AdicionarControle(74, "&Imprimir", "Imprimir consulta", true, false, false);
-            menuInfo.AdicionarControle(77, "&Exportar", "Exportar", true, false, false);
+            menuInfo.AdicionarControle((int)MenuIcons.Search, "&Pesquisar", "", true, false, false);
+            menuInfo.AdicionarControle((int)MenuIcons.SearchClear, "&Fil&trar Seleção", "Filtrar Consulta", true, false, false);
+            menuInfo.AdicionarControle((int)MenuIcons.Print, "&Imprimir", "Imprimir consulta", true, false, false);
+            menuInfo.AdicionarControle((int)MenuIcons.Export, "&Exportar", "Exportar", true, false, false);
             menuInfo.Execute += new EventHandler<MenuInfoEventArgs>(menuInfo_Execute);
         }
 
         private void menuInfo_Execute(object sender, MenuInfoEventArgs e)
         {
             //exibir ou ocultar a barra de eprocura auxiliar
-            if (e.IconeID == 14)
+            if (e.IconeID == (int)MenuIcons.Search)
             {
-                menuInfo.SetChecked(14, !menuInfo.GetChecked(14));
+                menuInfo.SetChecked((int)MenuIcons.Search, !menuInfo.GetChecked((int)MenuIcons.Search));
                 RecalcularTela();
                 // Focus moves to the search box only when the panel is shown. Hiding the panel
                 // falls through the checks below, and none of them match 14.
-                if (menuInfo.GetChecked(14))
+                if (menuInfo.GetChecked((int)MenuIcons.Search))
                 {
                     textoPesquisa.Focus();
                     return;
@@ -159,7 +159,7 @@ namespace Garlavel
 
             //Filtra a seleção
 
-            if (e.IconeID == 78)
+            if (e.IconeID == (int)MenuIcons.SearchClear)
             {
                 // A second click while the grid already shows the selected rows does nothing.
                 if (fStatus != Status.Selecao)
@@ -188,7 +188,7 @@ namespace Garlavel
             }
 
             //Exportar Excel
-            if (e.IconeID == 77)
+            if (e.IconeID == (int)MenuIcons.Export)
             {
                 using (FormExportarExcelHml fExportar = new FormExportarExcelHml(fInfo))
                 {
@@ -199,7 +199,7 @@ namespace Garlavel
             }
 
             //imprimir grid      
-            if (e.IconeID == 74)
+            if (e.IconeID == (int)MenuIcons.Print)
             {
                 string licenca = "";
                 string titulo = string.Format("{0}", this.Text);
@@ -235,7 +235,7 @@ namespace Garlavel
             int Left, Top, Width, Height;
             axCommandBars.GetClientRect(out Left, out Top, out Width, out Height);
 
-            if (menuInfo.GetChecked(14))
+            if (menuInfo.GetChecked((int)MenuIcons.Search))
             {
                 panelPesquisa.Location = new Point(Left, Top);
                 panelPesquisa.Size = new Size(Width, panelPesquisa.Height);

@@ -239,7 +239,7 @@ public static class Tests
         Verificar(!(Escalar("SELECT Data_Exclusao FROM Tabela_Fila_Precos WHERE Codigo = 'P2'") is DBNull), "not cancelled");
         Campo<ComboBox>(tela, "comboSituacao").SelectedIndex = 3; // (Todos): the cancelled row is listed again
         Chamar(tela, "Consulta");
-        Verificar(tela.Menu.GetVisible(74) && tela.Menu.GetVisible(77), "print and export not on the bar");
+        Verificar(tela.Menu.GetVisible((int)MenuIcons.Print) && tela.Menu.GetVisible((int)MenuIcons.Export), "print and export not on the bar");
         Chamar(tela, "aplicarAlteracoes");
         Verificar(Convert.ToDecimal(Escalar("SELECT Preco_Venda FROM Tabela_Pro WHERE Codigo = 'P2'")) == 20, "cancelled price applied");
     }
