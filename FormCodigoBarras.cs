@@ -467,9 +467,9 @@ namespace Garlavel
         private Label labelResultado;
         private ImageList ImageList;
         private Garlavel.Controls.DataGridViewEdit gridCodigos;
-        private DataGridViewTextBoxColumn colUsuario;
-        private DataGridViewTextBoxColumn colAssunto;
-        private DataGridViewTextBoxColumn colOcorrencia;
+        private DataGridViewTextBoxColumn colBarras;
+        private DataGridViewTextBoxColumn colCor;
+        private DataGridViewTextBoxColumn colTamanho;
 
         #endregion
 
@@ -512,9 +512,9 @@ namespace Garlavel
             this.botaoPesquisar = new AxXtremeSuiteControls.AxPushButton();
             this.ImageList = new System.Windows.Forms.ImageList(this.components);
             this.gridCodigos = new Garlavel.Controls.DataGridViewEdit();
-            this.colUsuario = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colAssunto = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colOcorrencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colBarras = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCor = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTamanho = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextMenuStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.axCommandBars)).BeginInit();
             this.panelPesquisa.SuspendLayout();
@@ -671,9 +671,9 @@ namespace Garlavel
             this.gridCodigos.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
             this.gridCodigos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridCodigos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                this.colUsuario,
-                this.colAssunto,
-                this.colOcorrencia});
+                this.colBarras,
+                this.colCor,
+                this.colTamanho});
             this.gridCodigos.ContextMenuStrip = this.contextMenuStrip;
             this.gridCodigos.GridColor = System.Drawing.SystemColors.Control;
             this.gridCodigos.Location = new System.Drawing.Point(3, 66);
@@ -687,38 +687,38 @@ namespace Garlavel
             this.gridCodigos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridCodigos_CellDoubleClick);
             this.gridCodigos.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.gridCodigos_CellPainting);
             // 
-            // colUsuario
+            // colBarras
             // 
-            this.colUsuario.DataPropertyName = "Barras";
+            this.colBarras.DataPropertyName = "Barras";
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.NullValue = null;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.colUsuario.DefaultCellStyle = dataGridViewCellStyle2;
-            this.colUsuario.HeaderText = "Código de Barras";
-            this.colUsuario.Name = "colUsuario";
-            this.colUsuario.ReadOnly = true;
-            this.colUsuario.Width = 180;
+            this.colBarras.DefaultCellStyle = dataGridViewCellStyle2;
+            this.colBarras.HeaderText = "Código de Barras";
+            this.colBarras.Name = "colBarras";
+            this.colBarras.ReadOnly = true;
+            this.colBarras.Width = 180;
             // 
-            // colAssunto
+            // colCor
             // 
-            this.colAssunto.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colAssunto.DataPropertyName = "Cor";
+            this.colCor.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colCor.DataPropertyName = "Cor";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            this.colAssunto.DefaultCellStyle = dataGridViewCellStyle3;
-            this.colAssunto.HeaderText = "Cor";
-            this.colAssunto.Name = "colAssunto";
-            this.colAssunto.ReadOnly = true;
+            this.colCor.DefaultCellStyle = dataGridViewCellStyle3;
+            this.colCor.HeaderText = "Cor";
+            this.colCor.Name = "colCor";
+            this.colCor.ReadOnly = true;
             // 
-            // colOcorrencia
+            // colTamanho
             // 
-            this.colOcorrencia.DataPropertyName = "Tamanho";
+            this.colTamanho.DataPropertyName = "Tamanho";
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopLeft;
             dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.colOcorrencia.DefaultCellStyle = dataGridViewCellStyle4;
-            this.colOcorrencia.HeaderText = "Tamanho";
-            this.colOcorrencia.Name = "colOcorrencia";
-            this.colOcorrencia.ReadOnly = true;
-            this.colOcorrencia.Width = 120;
+            this.colTamanho.DefaultCellStyle = dataGridViewCellStyle4;
+            this.colTamanho.HeaderText = "Tamanho";
+            this.colTamanho.Name = "colTamanho";
+            this.colTamanho.ReadOnly = true;
+            this.colTamanho.Width = 120;
             // 
             // FormCodigoBarras
             // 
