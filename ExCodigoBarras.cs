@@ -779,12 +779,12 @@ namespace Garlavel
         {
             // The EAN-13 button is offered only at exactly 12 characters, the length
             // CalculaDigitoEAN13 needs. Adding the digit makes 13 and hides it again.
-            button2.Visible = textoCodigoBarras.TextLength == 12 ? true : false; 
+            button2.Visible = textoCodigoBarras.TextLength == 12;
         }
 
         private void TextoCodigodebarras2_TextChanged(object sender, EventArgs e)
         {
-            button1.Visible = TextoCodigodebarras2.TextLength == 12 ? true : false;
+            button1.Visible = TextoCodigodebarras2.TextLength == 12;
         }
 
         private void button2_Click(object sender, EventArgs e)

@@ -727,7 +727,7 @@ namespace Garlavel
 					{
 						foreach (DataRow row in itemResult.Dados.Rows)
 						{
-							decimal fator = default(decimal);
+							decimal fator = 0m;
 							if (row["Fator"] != DBNull.Value)
 							{
 								fator = Convert.ToDecimal(row["Fator"]);
